@@ -1,0 +1,23 @@
+namespace Zaldaro.Api.Admin.DTO
+{
+    /// <summary>
+    /// ErrorCode 0 is what the parameterless constructor sets, so a response built without a code
+    /// reads as 0.
+    /// </summary>
+    public class BaseResponse
+    {        
+        public int ErrorCode { get; set; }
+        public string Message { get; set; }
+
+        public BaseResponse()
+        {
+            ErrorCode = 0;
+        }
+        public BaseResponse(int errorCode,string message = null)
+        {
+            ErrorCode = errorCode;
+            Message = message;
+        }
+        
+    }
+}

@@ -1,0 +1,3 @@
+namespace Zaldaro.Desktop.PosIntegration.SambaPos.DTO
+{
+}
