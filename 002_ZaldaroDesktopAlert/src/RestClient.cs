@@ -5,7 +5,7 @@ using System;
 using System.Net;
 namespace Zaldaro.Desktop.Alert
 {
-    public class RestClient : IRestClient
+    public class RestClient : Api.IRestClient
     {
         public string BaseUrl { get; set; }
         public TimeSpan Timeout { get; set; }
@@ -20,7 +20,7 @@ namespace Zaldaro.Desktop.Alert
             if (Timeout == TimeSpan.Zero) { Timeout = TimeSpan.FromSeconds(60); }
         }
 
-        public object ExecuteAsync<T>(Api.RestRequest request, Action<Api.RestResponse<T>> callback) where T : new()
+        public object ExecuteAsync<T>(Api.RestRequest request, Action<Api.RestResponse<T>> callback)
         {
             var restClient = new RestSharp.RestClient(BaseUrl);
             // Convert.ToInt32 rounds and throws OverflowException above int.MaxValue milliseconds,
@@ -31,7 +31,7 @@ namespace Zaldaro.Desktop.Alert
             var restRequest = new RestSharp.RestRequest(request.Resource, request.HttpMethod == HttpMethod.GET ? Method.GET : Method.POST);
             foreach (var param in request.Parameters)
             {
-                if (param.Type == RestRequestParameterType.QueryString) { restRequest.AddParameter(param.Name, param.Value, ParameterType.QueryString); }
+                if (param.Type == RestRequestParameterType.Url) { restRequest.AddParameter(param.Name, param.Value, ParameterType.QueryString); }
                 else if (param.Type == RestRequestParameterType.Body) { restRequest.AddJsonBody(param.Value); }
             }
 
@@ -43,7 +43,7 @@ namespace Zaldaro.Desktop.Alert
                     // Only status 200 counts as success; other 2xx codes are logged as failures.
                     if (response.ResponseStatus == ResponseStatus.Completed && response.StatusCode == HttpStatusCode.OK)
                     {
-                        result.ResponseStatus = RestResponseStatus.Success;
+                        result.ResponseStatus = RestResponseStatus.Completed;
                         // A string result takes the raw body without JSON parsing.
                         if (typeof(T) == typeof(string)) { result.Data = (T)Convert.ChangeType(response.Content, typeof(T)); }
                         else { result.Data = JsonConvert.DeserializeObject<T>(response.Content); }
@@ -51,7 +51,7 @@ namespace Zaldaro.Desktop.Alert
                     else
                     {
                         Program.Log.Error("RestClient.ExecuteAsync", new Exception(response.Content));
-                        result.ResponseStatus = RestResponseStatus.Failed;
+                        result.ResponseStatus = RestResponseStatus.Error;
                     }
                     callback(result);
                 }
@@ -60,7 +60,7 @@ namespace Zaldaro.Desktop.Alert
                     // Exceptions thrown by the callback also land here, so the callback then runs
                     // a second time with Failed.
                     Program.Log.Error("RestClient.ExecuteAsync", ex);
-                    callback(new Api.RestResponse<T>() { ResponseStatus = RestResponseStatus.Failed });
+                    callback(new Api.RestResponse<T>() { ResponseStatus = RestResponseStatus.Error });
                 }
             });
         }

@@ -124,7 +124,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 Name = x.CategoryName,
                 IsVisible = x.ShowInCategoryMenu,
                 SortOrder = x.CategoryPosition,
-                Status = (byte)RecordStatus.Active
+                Status = (byte)Status.Active
             }).ToList();
             restaJetMenu.Options = new List<MenuOptionDTO>();
             
@@ -136,7 +136,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 {
                     ExternalID = customCategoryTbl.CatID.ToString(),
                     Name = customCategoryTbl.CatName,
-                    Status = (byte)RecordStatus.Active
+                    Status = (byte)Status.Active
                 };
 
                 switch (customCategoryTbl.CatType)
@@ -149,7 +149,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                             Name = x.Description,
                             Price = posMenu.Prices.Where(p => p.PriceFor == JaldeTorPriceFor.Toppings && p.SourceID == x.ToppingID).Select(p => p.MainPrice).FirstOrDefault(),
                             SortOrder = x.Position,
-                            Status = (byte)RecordStatus.Active
+                            Status = (byte)Status.Active
                         }).ToList();
 
                         break;
@@ -162,7 +162,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                             Name = x.Description,
                             Price = posMenu.Prices.Where(p => p.PriceFor == JaldeTorPriceFor.Dressing && p.SourceID == x.DressingID).Select(p => p.MainPrice).FirstOrDefault(),
                             SortOrder = x.Position,
-                            Status = (byte)RecordStatus.Active
+                            Status = (byte)Status.Active
                         }).ToList();
 
                         break;
@@ -175,7 +175,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                             Name = x.Description,
                             Price = posMenu.Prices.Where(p => p.PriceFor == JaldeTorPriceFor.SpecialInstruction && p.SourceID == x.InstructionID).Select(p => p.MainPrice).FirstOrDefault(),
                             SortOrder = x.Position,
-                            Status = (byte)RecordStatus.Active
+                            Status = (byte)Status.Active
                         }).ToList();
 
                         break;
@@ -275,7 +275,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                     Options = new List<MenuOptionRelationDTO>(),
                     IsVisible = true,
                     SortOrder = product.ProductPosition,
-                    Status = (byte)RecordStatus.Active
+                    Status = (byte)Status.Active
                 };
 
                 if (product.HasOptions)
@@ -292,7 +292,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                             Price = posMenu.Prices.Where(x => x.PriceFor == JaldeTorPriceFor.ProductOption && x.SourceID == posOption.ProductOptionID).Select(x => x.MainPrice).FirstOrDefault(),
                             Options = new List<MenuOptionRelationDTO>(),
                             SortOrder = 0,
-                            Status = (byte)RecordStatus.Active
+                            Status = (byte)Status.Active
                         };
                         restaJetProduct.Sizes.Add(restaJetProductSize);
                     }
@@ -319,7 +319,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                             OptionExternalID = optionExternalID,
                             Name = posCustomCategoryTbl.CatName,
                             SortOrder = 0,
-                            Status = (byte)RecordStatus.Active
+                            Status = (byte)Status.Active
                         };
 
                         restaJetProduct.Options.Add(restaJetProductOption);
@@ -342,7 +342,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                                 OptionExternalID = sizeOption != null ? sizeOptionExternalID : optionExternalID,
                                 Name = posCustomCategoryTbl.CatName,
                                 SortOrder = 0,
-                                Status = (byte)RecordStatus.Active
+                                Status = (byte)Status.Active
                             };
 
                             menuProductSize.Options.Add(restaJetProductSizeOption);
@@ -359,7 +359,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 Name = "Meal Deals",
                 IsVisible = true,
                 SortOrder = 0,
-                Status = (byte)RecordStatus.Active
+                Status = (byte)Status.Active
             };
             // Inserted first so the meal deal category comes ahead of the till's own categories in
             // the list. Every category from the till keeps its own SortOrder.
@@ -376,7 +376,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 {
                     var restajetMealDealDetailProducts = new List<MenuComboGroupProductDTO>();
 
-                    if (mealDealDetail.MealDealType == JaldeTorMealDealType.SameProductSelection)
+                    if (mealDealDetail.MealDealType == JaldeTorMealDealType.SizeOnly)
                     {
                         // Takes every converted product in the detail's category that has an
                         // option for the detail's size. Products left out of the menu earlier
@@ -422,7 +422,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                         ComboGroupType = ComboGroupType.MealDealDetail,
                         Name = mealDealMaster.MealDealName,
                         Products = restajetMealDealDetailProducts,
-                        Status = (byte)RecordStatus.Active
+                        Status = (byte)Status.Active
                     };
                     restaJetMenu.ComboGroups.Add(restajetMealDealDetailComboGroup);
 
@@ -431,7 +431,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                         ComboGroupExternalID = $"{mealDealDetail.MealID}_{mealDealDetail.MealDealDetailID}_{mealDealDetail.SizeID ?? -1}",
                         Name = mealDealMaster.MealDealName,
                         Quantity = mealDealDetail.Quantity ?? mealDealDetail.ProductQty ?? 1,
-                        Status = (byte)RecordStatus.Active
+                        Status = (byte)Status.Active
                     };
                     restajetMealDealProductRelations.Add(relation);
                 }
@@ -440,7 +440,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 {
                     ExternalID = $"MEALDEAL_{mealDealMaster.MealID}",
                     CategoryExternalID = restajetMealDealCategory.ExternalID,
-                    ProductType = (byte)MenuProductType.CustomMade,
+                    ProductType = (byte)ProductType.Combo,
                     Name = mealDealMaster.MealDealName,
                     ShortDescription = mealDealMaster.Description,
                     Price = mealDealMaster.Amount,
@@ -449,7 +449,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                     ComboGroups = restajetMealDealProductRelations,
                     SortOrder = 0,
                     IsVisible = true,
-                    Status = (byte)RecordStatus.Active
+                    Status = (byte)Status.Active
                 };
                 restaJetMenu.Products.Add(restajetMealDealProduct);
 

@@ -282,7 +282,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                         terminalTicketType = _settings.DeliveryTicketType;
                         terminalOrderMethodName = _settings.OrderMethodDeliveryName;
                         break;
-                    case OrderMethod.PickUp:
+                    case OrderMethod.Pickup:
                         terminalDepartment = _settings.PickupDepartment;
                         terminalTicketType = _settings.PickupTicketType;
                         terminalOrderMethodName = _settings.OrderMethodPickupName;
@@ -622,8 +622,8 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
 
                 if (order.PaymentMethod != null)
                 {
-                    if (order.PaymentMethod.PaymentMethodType == PaymentMethodType.Online ||
-                        order.PaymentMethod.PaymentMethodType == PaymentMethodType.Credit)
+                    if (order.PaymentMethod.PaymentMethodType == PaymentMethodType.PayPal ||
+                        order.PaymentMethod.PaymentMethodType == PaymentMethodType.CreditCard)
                     {
                         string otherPaymentMethodName = string.Empty;
                         // Only online or credit orders whose payment ID matches a case are paid on

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using Zaldaro.Api;
 using Zaldaro.Api.Admin.DTO;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ namespace Zaldaro.Api.Admin
         /// Every resource path below is relative to this base, so each must stay without a leading
         /// slash.
         /// </summary>
-        private static string REST_API_BASE_URL = @"https://api.ordering-service.example/admin_v1/";
+        private static string REST_API_BASE_URL = ConfigurationManager.AppSettings["AdminApiBaseUrl"] ?? @"https://api.ordering-service.example/admin_v1/";
 
         IRestClient _restClient;
 

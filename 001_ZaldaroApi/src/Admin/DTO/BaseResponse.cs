@@ -20,4 +20,12 @@ namespace Zaldaro.Api.Admin.DTO
         }
         
     }
+
+    /// <summary>
+    /// A reply that carries a payload beside the error code and message.
+    /// </summary>
+    public class BaseResponse<T> : BaseResponse
+    {
+        public T Data { get; set; }
+    }
 }

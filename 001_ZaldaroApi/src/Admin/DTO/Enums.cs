@@ -6,7 +6,8 @@ namespace Zaldaro.Api.Admin.DTO
     public enum ComboGroupType : byte
     {
         Category = 1,
-        Product = 2
+        Product = 2,
+        MealDealDetail = 3
     }
 
     /// <summary>
@@ -131,7 +132,8 @@ namespace Zaldaro.Api.Admin.DTO
         RewardPoints = 1,
         OnDelivery = 2,
         PayPal = 3,
-        CreditCard = 4
+        CreditCard = 4,
+        TrueLayerPaymentDevice = 5
     }  
             
     public enum ProductType : byte

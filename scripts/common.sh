@@ -1,0 +1,20 @@
+# Shared by test.sh and start.sh: what the runs need from Debian and NuGet, and the build.
+install_missing() {
+  local need=()
+  command -v mono >/dev/null || need+=(mono-complete)
+  [ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || ls /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need+=(libgdiplus)
+  command -v xvfb-run >/dev/null || need+=(xvfb)
+  command -v xauth >/dev/null || need+=(xauth)
+  if [ ${#need[@]} -gt 0 ]; then
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null || return 1
+  fi
+}
+
+nuget_packages() {
+  dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
+}
+
+build() {
+  dotnet build Zaldaro.slnx -nologo -v q 2>&1 | grep -E "error|Build succeeded" | sort -u
+  [ "${PIPESTATUS[0]}" -eq 0 ]
+}

@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Builds, starts the stand-ins a run needs and starts the program under Mono, on $DISPLAY when
+# one is given, else inside Xvfb. Ctrl+C (or closing the program) stops the stand-ins too.
+set -uo pipefail
+cd "$(dirname "$0")"
+. ./scripts/common.sh
+install_missing || exit 1
+build || exit 1
+pids=()
+trap 'kill "${pids[@]}" 2>/dev/null' EXIT
+mono stubs/AdminApi/bin/Debug/net48/Zaldaro.Stubs.AdminApi.exe http://127.0.0.1:5080/admin_v1/ & pids+=($!)
+# Point AdminClient at the stand-in through the program's config.
+config=002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe.config
+grep -q AdminApiBaseUrl "$config" || sed -i 's#<appSettings>#<appSettings>\n    <add key="AdminApiBaseUrl" value="http://127.0.0.1:5080/admin_v1/" />#' "$config"
+sleep 1
+if [ -n "${DISPLAY:-}" ]; then
+  mono 002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe
+else
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono 002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe
+fi
