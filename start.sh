@@ -11,7 +11,7 @@ trap 'kill "${pids[@]}" 2>/dev/null' EXIT
 mono stubs/AdminApi/bin/Debug/net48/Zaldaro.Stubs.AdminApi.exe http://127.0.0.1:5080/admin_v1/ & pids+=($!)
 # Point AdminClient at the stand-in through the program's config.
 config=002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe.config
-grep -q AdminApiBaseUrl "$config" || sed -i 's#<appSettings>#<appSettings>\n    <add key="AdminApiBaseUrl" value="http://127.0.0.1:5080/admin_v1/" />#' "$config"
+grep -q 'key="AdminApiBaseUrl"' "$config" || sed -i 's#<appSettings>#<appSettings>\n    <add key="AdminApiBaseUrl" value="http://127.0.0.1:5080/admin_v1/" />#' "$config"
 sleep 1
 if [ -n "${DISPLAY:-}" ]; then
   mono 002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe

@@ -1,10 +1,12 @@
 # Shared by test.sh and start.sh: what the runs need from Debian and NuGet, and the build.
+export ALSA_CONFIG_PATH="/usr/share/alsa/alsa.conf:$PWD/stubs/Sound/asound.conf"
 install_missing() {
   local need=()
   command -v mono >/dev/null || need+=(mono-complete)
   [ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || ls /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need+=(libgdiplus)
   command -v xvfb-run >/dev/null || need+=(xvfb)
   command -v xauth >/dev/null || need+=(xauth)
+  [ -e /usr/share/alsa/alsa.conf ] || need+=(libasound2-data)
   if [ ${#need[@]} -gt 0 ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null || return 1
   fi

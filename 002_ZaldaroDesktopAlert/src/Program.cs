@@ -1,10 +1,12 @@
 using log4net;
 using System;
 using System.IO;
+using System.Windows.Forms;
+using Zaldaro.Desktop.Alert.Screens;
 
 namespace Zaldaro.Desktop.Alert
 {
-    static class Program
+    public static class Program
     {
         public static readonly ILog Log = LogManager.GetLogger(typeof(Program));
 
@@ -24,6 +26,9 @@ namespace Zaldaro.Desktop.Alert
         {
             log4net.Config.BasicConfigurator.Configure();
             Directory.CreateDirectory(AppDataFolder);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new LoginScreen());
         }
     }
 }

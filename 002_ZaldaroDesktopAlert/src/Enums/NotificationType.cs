@@ -1,0 +1,20 @@
+namespace Zaldaro.Desktop.Alert.Enums
+{
+    public enum NotificationType
+    {
+        PendingOrder = 1,
+        PendingReservation = 2,
+        ConnectionError = 3,
+        Error = 4
+    }
+
+    /// <summary>
+    /// Where the standard printer's template comes from: the local file (or the embedded one) or
+    /// the service.
+    /// </summary>
+    public enum PrintTemplateSource
+    {
+        LocalFile = 1,
+        Server = 2
+    }
+}

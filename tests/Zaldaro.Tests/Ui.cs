@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Zaldaro.Desktop.Alert;
+using Zaldaro.Desktop.Alert.Helper;
+using Zaldaro.Desktop.Alert.Screens;
+
+namespace Zaldaro.Tests
+{
+    /// <summary>
+    /// One UI thread with a message loop for all window tests, as the program's own; the tests
+    /// act on the windows through it and wait for what the windows show.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly Control _invoker;
+
+        static Ui()
+        {
+            var ready = new ManualResetEvent(false);
+            Control invoker = null;
+            var thread = new Thread(() =>
+            {
+                invoker = new Control();
+                IntPtr handle = invoker.Handle;
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            _invoker = invoker;
+        }
+
+        public static T Run<T>(Func<T> func) => (T)_invoker.Invoke(func);
+
+        public static void Run(Action action) => _invoker.Invoke(action);
+
+        public static void WaitFor(Func<bool> condition, string what)
+        {
+            for (int i = 0; i < 150; i++)
+            {
+                if (Run(condition)) { return; }
+                Thread.Sleep(100);
+            }
+            Assert.True(false, "timed out waiting for " + what);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        /// <summary>A click as the user makes it, on any control.</summary>
+        public static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+
+        public static object Field(object owner, string name) =>
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        /// <summary>A fresh settings folder, so no test sees another's settings.</summary>
+        public static void FreshSettings()
+        {
+            Program.AppDataFolder = Path.Combine(Path.GetTempPath(), "zaldaro-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Program.AppDataFolder);
+            AppSettings.Reload();
+        }
+
+        /// <summary>Logs in through the login window as a user does; returns the main window.</summary>
+        public static MainScreen LogIn(AdminApiFixture api, string password = null)
+        {
+            LoginScreen login = Run(() =>
+            {
+                var screen = new LoginScreen();
+                screen.Show();
+                Find<TextBox>(screen, "txtEmail").Text = api.Server.Data.User.Email;
+                Find<TextBox>(screen, "txtPassword").Text = password ?? api.Server.Data.User.Password;
+                Find<Button>(screen, "btnLogin").PerformClick();
+                return screen;
+            });
+            WaitFor(() => MainScreen.Instance != null && MainScreen.Instance.Visible, "the main window");
+            return Run(() => MainScreen.Instance);
+        }
+
+        /// <summary>Closes every window the test left open.</summary>
+        public static void CloseAll() => Run(() =>
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) { form.Close(); }
+        });
+    }
+}
