@@ -6,6 +6,7 @@ cd "$(dirname "$0")"
 . ./scripts/common.sh
 install_missing || exit 1
 build || exit 1
+start_printers || exit 1
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null' EXIT
 mono stubs/AdminApi/bin/Debug/net48/Zaldaro.Stubs.AdminApi.exe http://127.0.0.1:5080/admin_v1/ & pids+=($!)

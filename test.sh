@@ -6,9 +6,10 @@ cd "$(dirname "$0")"
 . ./scripts/common.sh
 install_missing || exit 1
 build || exit 1
+start_printers || exit 1
 runner="$(nuget_packages)/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/Zaldaro.Tests/bin/Debug/net48/Zaldaro.Tests.dll -parallel none 2>&1 | tee "$out"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/Zaldaro.Tests/bin/Debug/net48/Zaldaro.Tests.dll -parallel none -noshadow 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 # The plain closing line: N passed, N failed.
 summary=$(grep -E "Total: [0-9]+" "$out" | tail -n 1)

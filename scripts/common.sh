@@ -7,9 +7,20 @@ install_missing() {
   command -v xvfb-run >/dev/null || need+=(xvfb)
   command -v xauth >/dev/null || need+=(xauth)
   [ -e /usr/share/alsa/alsa.conf ] || need+=(libasound2-data)
+  command -v gcc >/dev/null || need+=(gcc)
+  command -v cupsd >/dev/null || need+=(cups)
+  [ -e /usr/lib/cups/backend/cups-pdf ] || need+=(printer-driver-cups-pdf)
+  command -v pdftotext >/dev/null || need+=(poppler-utils)
   if [ ${#need[@]} -gt 0 ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null || return 1
   fi
+}
+
+# The standard printer: CUPS with the cups-pdf queue PDF, its PDFs in ~/PDF.
+start_printers() {
+  lpstat -r >/dev/null 2>&1 || { cupsd || /usr/sbin/cupsd; sleep 1; }
+  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null
+  lpstat -p PDF >/dev/null 2>&1
 }
 
 nuget_packages() {

@@ -384,7 +384,9 @@ namespace Zaldaro.Stubs.AdminApi
             }
             lines.Add($"Total {o.Total:0.00}");
             if (!string.IsNullOrEmpty(o.Note)) { lines.Add(o.Note); }
-            return html ? "<html><body>" + string.Concat(lines.Select(l => "<p>" + Html(l) + "</p>")) + "</body></html>" : string.Join("\n", lines);
+            if (html) { return "<html><body>" + string.Concat(lines.Select(l => "<p>" + Html(l) + "</p>")) + "</body></html>"; }
+            // Otherwise the receipt printer's raw bytes, Base64: initialise, the lines, feed and cut.
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes("\x1B@" + string.Join("\n", lines) + "\n\n\n\x1DVB\0"));
         }
 
         static string Html(string text) => WebUtility.HtmlEncode(text ?? "");

@@ -128,7 +128,7 @@ namespace Zaldaro.Tests
             string html = Call<BaseResponse<string>>(cb => _api.Client.GetOrderPrint(_api.Token, 1001, cb)).Data;
             Assert.Contains("Order #1001", html);
             Assert.Contains("<html>", html);
-            string text = Call<BaseResponse<string>>(cb => _api.Client.PrintOutput(_api.Token, 1001, false, cb)).Data;
+            string text = System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(Call<BaseResponse<string>>(cb => _api.Client.PrintOutput(_api.Token, 1001, false, cb)).Data));
             Assert.Contains("2 x Cheeseburger", text);
             Assert.DoesNotContain("<p>", text);
             Assert.Contains("Window table please", Call<BaseResponse<string>>(cb => _api.Client.GetReservationPrint(_api.Token, 501, cb)).Data);

@@ -32,6 +32,7 @@ namespace Zaldaro.Desktop.Alert.Screens
         private ToolStrip toolStrip;
         private ToolStripLabel lblRestaurant;
         private ToolStripButton btnRestaurantStatus;
+        private ToolStripButton btnDailyReport;
         private System.Windows.Forms.Timer pollTimer;
 
         public MainScreen()
@@ -50,6 +51,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             {
                 AddColumns(listView, "ID", Lang.Get(LangKey.RESERVATION_DATE), Lang.Get(LangKey.NUMBER_OF_PEOPLE), Lang.Get(LangKey.CUSTOMER), Lang.Get(LangKey.PHONE), Lang.Get(LangKey.STATUS));
             }
+            btnDailyReport.Text = Lang.Get(LangKey.DAILYREPORT);
             ShowRestaurant();
         }
 
@@ -208,6 +210,38 @@ namespace Zaldaro.Desktop.Alert.Screens
             }));
         }
 
+        /// <summary>
+        /// Prints the day's orders by payment method on the POS printer when it is set, else on the
+        /// standard printer.
+        /// </summary>
+        private void btnDailyReport_Click(object sender, EventArgs e)
+        {
+            _adminClient.GetDailyOrderReport(SessionService.SessionToken, 0, response => OnUiThread(() =>
+            {
+                if (!Succeeded(response))
+                {
+                    MessageBox.Show(EnumHelper.ErrorCodeToString(response.Data != null ? response.Data.ErrorCode : 0), Lang.Get(LangKey.ERROR), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                try
+                {
+                    if (AppSettings.Current.PosPrinter)
+                    {
+                        new LinePrintService(response.Data.Data).Print();
+                    }
+                    else
+                    {
+                        new PrintService().Print(response.Data.Data);
+                    }
+                }
+                catch (Exception exception)
+                {
+                    Program.Log.Error("MainScreen.DailyReport", exception);
+                    MessageBox.Show(Lang.Get(LangKey.ERROR_PRINTING), Lang.Get(LangKey.ERROR), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }));
+        }
+
         private void ShowRestaurant()
         {
             bool isOpen = SessionService.Restaurant.IsOpen;
@@ -268,6 +302,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.lblRestaurant = new System.Windows.Forms.ToolStripLabel();
             this.btnRestaurantStatus = new System.Windows.Forms.ToolStripButton();
+            this.btnDailyReport = new System.Windows.Forms.ToolStripButton();
             this.MainTabControl = new System.Windows.Forms.TabControl();
             this.lvPendingOrders = NewList("lvPendingOrders");
             this.lvPendingReservations = NewList("lvPendingReservations");
@@ -281,7 +316,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             // toolStrip
             // 
             this.toolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblRestaurant, this.btnRestaurantStatus });
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblRestaurant, this.btnRestaurantStatus, this.btnDailyReport });
             this.toolStrip.Name = "toolStrip";
             // 
             // lblRestaurant
@@ -295,6 +330,12 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.btnRestaurantStatus.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.btnRestaurantStatus.Name = "btnRestaurantStatus";
             this.btnRestaurantStatus.Click += new System.EventHandler(this.btnRestaurantStatus_Click);
+            // 
+            // btnDailyReport
+            // 
+            this.btnDailyReport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnDailyReport.Name = "btnDailyReport";
+            this.btnDailyReport.Click += new System.EventHandler(this.btnDailyReport_Click);
             // 
             // MainTabControl
             // 

@@ -106,13 +106,13 @@ namespace Zaldaro.Desktop.Alert.Services
                         _linePrinter.WriteLine($"{Lang.Get(LangKey.ORDER_METHOD)}: {EnumHelper.OrderMethodToString(_order.OrderMethod)}", PrintingStyle.Normal);
                         _linePrinter.WriteLine("", PrintingStyle.Normal);
 
-                        if (_order.OrderMethod == OrderMethod.Dine)
+                        if (_order.OrderMethod == OrderMethod.EatIn)
                         {
                             _linePrinter.WriteLine($"{Lang.Get(LangKey.NUMBER_OF_PEOPLE)}: {_order.NumberOfPeople}", PrintingStyle.Normal);
                             _linePrinter.WriteLine("", PrintingStyle.Normal);
                         }
 
-                        if (_order.OrderMethod == OrderMethod.Table)
+                        if (_order.OrderMethod == OrderMethod.TableOrder)
                         {
                             // Table, Room and Seat are dereferenced without a null check, so each
                             // must be set when the order method matches.
@@ -120,13 +120,13 @@ namespace Zaldaro.Desktop.Alert.Services
                             _linePrinter.WriteLine("", PrintingStyle.Normal);
                         }
 
-                        if (_order.OrderMethod == OrderMethod.Room)
+                        if (_order.OrderMethod == OrderMethod.RoomService)
                         {
                             _linePrinter.WriteLine($"{Lang.Get(LangKey.ROOM)}: {_order.Room.Name}", PrintingStyle.Normal);
                             _linePrinter.WriteLine("", PrintingStyle.Normal);
                         }
 
-                        if (_order.OrderMethod == OrderMethod.Seat)
+                        if (_order.OrderMethod == OrderMethod.SeatService)
                         {
                             _linePrinter.WriteLine($"{Lang.Get(LangKey.SEAT)}: {_order.Seat.Name}", PrintingStyle.Normal);
                             _linePrinter.WriteLine("", PrintingStyle.Normal);
