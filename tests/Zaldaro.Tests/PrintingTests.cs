@@ -31,16 +31,23 @@ namespace Zaldaro.Tests
             SessionService.SessionToken = api.Token;
             SessionService.Company = api.Login.Company;
             SessionService.Restaurant = api.Login.Restaurant;
+            UseReceiptPrinter();
+            AppSettings.Current.Encoding = 857;
+            AppSettings.Current.PrintCopies = 2;
+        }
+
+        /// <summary>The receipt printer, emptied; for the standard printer the custom width Mono needs.</summary>
+        public static void UseReceiptPrinter()
+        {
             Environment.SetEnvironmentVariable("ZALDARO_RAW_PRINTER_DIR", RawDir);
             File.Delete(Path.Combine(RawDir, ReceiptPrinter));
             AppSettings.Current.Printer = ReceiptPrinter;
             AppSettings.Current.CharsPerLine = 42;
-            AppSettings.Current.Encoding = 857;
-            AppSettings.Current.PrintCopies = 2;
-            // Mono reports no printable area, so the standard printer needs the custom width.
             AppSettings.Current.UseCustomPrinterSize = true;
             AppSettings.Current.PrinterWidth = 300;
         }
+
+        public static bool ReceiptPrinted => File.Exists(Path.Combine(RawDir, ReceiptPrinter));
 
         OrderDTO Order(int id) => _api.Server.Data.Orders.Single(o => o.ID == id);
 

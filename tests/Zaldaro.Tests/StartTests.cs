@@ -61,6 +61,8 @@ namespace Zaldaro.Tests
             Assert.Equal(0, Ui.Run(() => main.MainTabControl.SelectedIndex));
             Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingOrders").SelectedItems.Count == 1, "the newest order selected");
             Assert.Equal(1003, Ui.Run(() => ((OrderDTO)Ui.Find<ListView>(main, "lvPendingOrders").SelectedItems[0].Tag).ID));
+            Ui.WaitFor(() => MainScreen.OrderDetailScreenInstance != null, "the newest order's detail");
+            Assert.Equal("1003", Ui.Run(() => Ui.Find<Label>(MainScreen.OrderDetailScreenInstance, "lblID").Text));
             Assert.Empty(Popups());
 
             // Muted: the popup shows without a player; hidden: no popup at all.

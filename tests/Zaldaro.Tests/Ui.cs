@@ -40,6 +40,9 @@ namespace Zaldaro.Tests
 
         public static void Run(Action action) => _invoker.Invoke(action);
 
+        /// <summary>Starts an action that opens a modal box, without waiting for it.</summary>
+        public static void Post(Action action) => _invoker.BeginInvoke(action);
+
         public static void WaitFor(Func<bool> condition, string what)
         {
             for (int i = 0; i < 150; i++)
@@ -55,6 +58,26 @@ namespace Zaldaro.Tests
         /// <summary>A click as the user makes it, on any control.</summary>
         public static void Click(Control control) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+
+        public static void DoubleClick(Control control) =>
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+
+        /// <summary>
+        /// Waits for a message box, answers it with the button of that text and returns what it
+        /// said.
+        /// </summary>
+        public static string AnswerMessageBox(string button)
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "a message box");
+            return Run(() =>
+            {
+                string said = string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                return said;
+            });
+        }
 
         public static object Field(object owner, string name) =>
             owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

@@ -106,6 +106,7 @@ namespace Zaldaro.Desktop.Alert.Helper
         ERROR_UPDATE_REQUIRED,
         ERROR_INVALID_CREDENTIALS,
         ERROR_INVALID_SESSION,
+        ADD_TO_FAVOURITES,
     }
 
     /// <summary>
@@ -217,6 +218,7 @@ namespace Zaldaro.Desktop.Alert.Helper
             { LangKey.ERROR_UPDATE_REQUIRED, "A newer version of the program is required." },
             { LangKey.ERROR_INVALID_CREDENTIALS, "Invalid e-mail or password." },
             { LangKey.ERROR_INVALID_SESSION, "Your session has expired. Please log in again." },
+            { LangKey.ADD_TO_FAVOURITES, "Add to favourites" },
         };
 
         /// <summary>

@@ -22,6 +22,10 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         public static MainScreen Instance { get; private set; }
 
+        /// <summary>The detail and settings windows open now, one of each; each clears its own on close.</summary>
+        public static OrderDetailScreen OrderDetailScreenInstance;
+        public static ReservationDetailScreen ReservationDetailScreenInstance;
+
         private readonly AdminClient _adminClient = new AdminClient(new RestClient());
         private System.ComponentModel.IContainer components;
         public TabControl MainTabControl;
@@ -177,7 +181,7 @@ namespace Zaldaro.Desktop.Alert.Screens
         }
 
         /// <summary>
-        /// Selects the newest pending order.
+        /// Selects the newest pending order and opens it.
         /// </summary>
         public void OpenLastPendingOrderDetail()
         {
@@ -192,6 +196,48 @@ namespace Zaldaro.Desktop.Alert.Screens
             if (newest == null) { return; }
             newest.Selected = true;
             newest.EnsureVisible();
+            OpenOrderDetail((OrderDTO)newest.Tag);
+        }
+
+        /// <summary>
+        /// Opens the order, or brings forward the order window already open.
+        /// </summary>
+        private void OpenOrderDetail(OrderDTO order)
+        {
+            if (OrderDetailScreenInstance == null)
+            {
+                OrderDetailScreenInstance = new OrderDetailScreen(order);
+                OrderDetailScreenInstance.Show();
+            }
+            OrderDetailScreenInstance.Activate();
+        }
+
+        private void OpenReservationDetail(ReservationDTO reservation)
+        {
+            if (ReservationDetailScreenInstance == null)
+            {
+                ReservationDetailScreenInstance = new ReservationDetailScreen(reservation);
+                ReservationDetailScreenInstance.Show();
+            }
+            ReservationDetailScreenInstance.Activate();
+        }
+
+        private void lvOrders_DoubleClick(object sender, EventArgs e)
+        {
+            ListView listView = (ListView)sender;
+            if (listView.SelectedItems.Count == 1)
+            {
+                OpenOrderDetail((OrderDTO)listView.SelectedItems[0].Tag);
+            }
+        }
+
+        private void lvReservations_DoubleClick(object sender, EventArgs e)
+        {
+            ListView listView = (ListView)sender;
+            if (listView.SelectedItems.Count == 1)
+            {
+                OpenReservationDetail((ReservationDTO)listView.SelectedItems[0].Tag);
+            }
         }
 
         private void btnRestaurantStatus_Click(object sender, EventArgs e)
@@ -309,6 +355,10 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.lvProcessedOrders = NewList("lvProcessedOrders");
             this.lvProcessedReservations = NewList("lvProcessedReservations");
             this.pollTimer = new System.Windows.Forms.Timer(this.components);
+            this.lvPendingOrders.DoubleClick += new System.EventHandler(this.lvOrders_DoubleClick);
+            this.lvProcessedOrders.DoubleClick += new System.EventHandler(this.lvOrders_DoubleClick);
+            this.lvPendingReservations.DoubleClick += new System.EventHandler(this.lvReservations_DoubleClick);
+            this.lvProcessedReservations.DoubleClick += new System.EventHandler(this.lvReservations_DoubleClick);
             this.toolStrip.SuspendLayout();
             this.MainTabControl.SuspendLayout();
             this.SuspendLayout();

@@ -158,7 +158,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             {
                 if (response != null && response.ResponseStatus == RestResponseStatus.Completed && response.Data != null && response.Data.ErrorCode == 0)
                 {
-                    if (AppSettings.Current.PosIntegrationType == (int)POSIntegrationType.SambaPos &&
+                    if (AppSettings.Current.PosIntegrationType == (int)Enums.PosIntegrationType.SambaPos &&
                         AppSettings.Current.SambaPosSettings != null)
                     {
                         SambaPosSettingsDTO posIntegrationSettingsDto =
@@ -182,7 +182,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                         }
                     }
 
-                    if (AppSettings.Current.PosIntegrationType == (int)POSIntegrationType.JaldeTor &&
+                    if (AppSettings.Current.PosIntegrationType == (int)Enums.PosIntegrationType.JaldeTor &&
                         AppSettings.Current.JaldeTorSettings != null)
                     {
                         JaldeTorSettingsDTO posIntegrationSettingsDto =
@@ -396,7 +396,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                 }
             }
 
-            if (_order.OrderMethod == OrderMethod.TakeAwayReservation)
+            if (_order.OrderMethod == OrderMethod.EatIn)
             {
                 sbCustomer.AppendLine($"{Lang.Get(LangKey.NUMBER_OF_PEOPLE)}: {_order.NumberOfPeople}");
                 sbCustomer.AppendLine();
@@ -410,13 +410,13 @@ namespace Zaldaro.Desktop.Alert.Screens
                 sbCustomer.AppendLine();
             }
 
-            if (_order.OrderMethod == OrderMethod.RoomOrder)
+            if (_order.OrderMethod == OrderMethod.RoomService)
             {
                 sbCustomer.AppendLine($"{Lang.Get(LangKey.ROOM)}: {_order.Room.Name}");
                 sbCustomer.AppendLine();
             }
 
-            if (_order.OrderMethod == OrderMethod.SeatOrder)
+            if (_order.OrderMethod == OrderMethod.SeatService)
             {
                 sbCustomer.AppendLine($"{Lang.Get(LangKey.SEAT)}: {_order.Seat.Name}");
                 sbCustomer.AppendLine();
@@ -468,7 +468,8 @@ namespace Zaldaro.Desktop.Alert.Screens
                 }
             }
 
-            if (e.ColumnIndex == 3 || e.ColumnIndex == 4)
+            // Mono's grid also asks for cells not yet bound, with no value.
+            if ((e.ColumnIndex == 3 || e.ColumnIndex == 4) && e.Value != null)
             {
                 // Columns 3 and 4 follow the AddRange order, SubTotal then Discount. The cast
                 // assumes the bound value is a decimal and throws if it is anything else.
@@ -685,6 +686,10 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.gbxOrder.TabIndex = 2;
             this.gbxOrder.TabStop = false;
             this.gbxOrder.Text = "Sipariş";
+            // 
+            // bindingSourceOrder
+            // 
+            this.bindingSourceOrder.DataSource = typeof(OrderItemDTO);
             // 
             // gridOrder
             // 

@@ -50,7 +50,7 @@ namespace Zaldaro.Desktop.Alert.Screens
 
                 // Success needs a response, an OK status, a body and error code 0; a missing
                 // response or body is reported as error code 0.
-                if (response != null && response.ResponseStatus == RestResponseStatus.OK && response.Data != null && response.Data.ErrorCode == 0)
+                if (response != null && response.ResponseStatus == RestResponseStatus.Completed && response.Data != null && response.Data.ErrorCode == 0)
                 {
                     btnApprove.Enabled = false;
                     btnReject.Enabled = false;
@@ -77,7 +77,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             {
                 Enabled = true;
 
-                if (response != null && response.ResponseStatus == RestResponseStatus.OK && response.Data != null && response.Data.ErrorCode == 0)
+                if (response != null && response.ResponseStatus == RestResponseStatus.Completed && response.Data != null && response.Data.ErrorCode == 0)
                 {
                     MainScreen.Instance.RefreshPendingReservations();
 

@@ -17,4 +17,13 @@ namespace Zaldaro.Desktop.Alert.Enums
         LocalFile = 1,
         Server = 2
     }
+
+    /// <summary>
+    /// The POS an accepted order is passed to; none when the setting is empty.
+    /// </summary>
+    public enum PosIntegrationType
+    {
+        SambaPos = 1,
+        JaldeTor = 2
+    }
 }
