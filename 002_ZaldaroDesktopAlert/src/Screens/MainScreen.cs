@@ -25,8 +25,11 @@ namespace Zaldaro.Desktop.Alert.Screens
         /// <summary>The detail and settings windows open now, one of each; each clears its own on close.</summary>
         public static OrderDetailScreen OrderDetailScreenInstance;
         public static ReservationDetailScreen ReservationDetailScreenInstance;
+        public static SettingsScreen SettingsScreenInstance;
 
         private readonly AdminClient _adminClient = new AdminClient(new RestClient());
+        /// <summary>Orders whose automatic acceptance is on its way.</summary>
+        private readonly HashSet<int> _autoAccepting = new HashSet<int>();
         private System.ComponentModel.IContainer components;
         public TabControl MainTabControl;
         private ListView lvPendingOrders;
@@ -37,6 +40,7 @@ namespace Zaldaro.Desktop.Alert.Screens
         private ToolStripLabel lblRestaurant;
         private ToolStripButton btnRestaurantStatus;
         private ToolStripButton btnDailyReport;
+        private ToolStripButton btnSettings;
         private System.Windows.Forms.Timer pollTimer;
 
         public MainScreen()
@@ -56,6 +60,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                 AddColumns(listView, "ID", Lang.Get(LangKey.RESERVATION_DATE), Lang.Get(LangKey.NUMBER_OF_PEOPLE), Lang.Get(LangKey.CUSTOMER), Lang.Get(LangKey.PHONE), Lang.Get(LangKey.STATUS));
             }
             btnDailyReport.Text = Lang.Get(LangKey.DAILYREPORT);
+            btnSettings.Text = Lang.Get(LangKey.SETTINGS);
             ShowRestaurant();
         }
 
@@ -111,7 +116,53 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         public void RefreshPendingOrders()
         {
-            _adminClient.GetPendingOrders(SessionService.SessionToken, response => FillOrders(lvPendingOrders, response));
+            _adminClient.GetPendingOrders(SessionService.SessionToken, response =>
+            {
+                FillOrders(lvPendingOrders, response);
+                if (Succeeded(response))
+                {
+                    OnUiThread(() => AutoAccept(response.Data.Orders));
+                }
+            });
+        }
+
+        /// <summary>
+        /// With AutoOrderAccept on, accepts each pending order whose method has a time set, with
+        /// that time as ETA, then passes it on and prints it as a manual accept does.
+        /// </summary>
+        private void AutoAccept(List<OrderDTO> orders)
+        {
+            if (!AppSettings.Current.AutoOrderAccept) { return; }
+            foreach (OrderDTO order in orders)
+            {
+                int? eta = AutoAcceptTime(order.OrderMethod);
+                if (eta == null || !_autoAccepting.Add(order.ID)) { continue; }
+                order.Eta = eta;
+                _adminClient.AcceptOrder(SessionService.SessionToken, order.ID, eta, response => OnUiThread(() =>
+                {
+                    _autoAccepting.Remove(order.ID);
+                    if (!Succeeded(response))
+                    {
+                        Program.Log.Error("MainScreen.AutoAccept", new Exception(EnumHelper.ErrorCodeToString(response.Data != null ? response.Data.ErrorCode : 0)));
+                        return;
+                    }
+                    AcceptedOrderService.PassOnAndPrint(order);
+                    RefreshPendingOrders();
+                    RefreshProcessedOrders();
+                }));
+            }
+        }
+
+        private static int? AutoAcceptTime(OrderMethod orderMethod)
+        {
+            switch (orderMethod)
+            {
+                case OrderMethod.Delivery: return AppSettings.Current.AutoAcceptDeliveryTime;
+                case OrderMethod.Pickup: return AppSettings.Current.AutoAcceptPickupTime;
+                case OrderMethod.EatIn: return AppSettings.Current.AutoAcceptEatInTime;
+                case OrderMethod.TableOrder: return AppSettings.Current.AutoAcceptTableOrderTime;
+                default: return null;
+            }
         }
 
         public void RefreshProcessedOrders()
@@ -288,6 +339,25 @@ namespace Zaldaro.Desktop.Alert.Screens
             }));
         }
 
+        private void btnSettings_Click(object sender, EventArgs e)
+        {
+            if (SettingsScreenInstance == null)
+            {
+                SettingsScreenInstance = new SettingsScreen();
+                SettingsScreenInstance.Show();
+            }
+            SettingsScreenInstance.Activate();
+        }
+
+        /// <summary>
+        /// Applies saved settings at once: the popups and auto-accept act on them from the next
+        /// check, made now.
+        /// </summary>
+        public void SettingsUpdated()
+        {
+            CheckPendingNotifications();
+        }
+
         private void ShowRestaurant()
         {
             bool isOpen = SessionService.Restaurant.IsOpen;
@@ -349,6 +419,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.lblRestaurant = new System.Windows.Forms.ToolStripLabel();
             this.btnRestaurantStatus = new System.Windows.Forms.ToolStripButton();
             this.btnDailyReport = new System.Windows.Forms.ToolStripButton();
+            this.btnSettings = new System.Windows.Forms.ToolStripButton();
             this.MainTabControl = new System.Windows.Forms.TabControl();
             this.lvPendingOrders = NewList("lvPendingOrders");
             this.lvPendingReservations = NewList("lvPendingReservations");
@@ -366,7 +437,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             // toolStrip
             // 
             this.toolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblRestaurant, this.btnRestaurantStatus, this.btnDailyReport });
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblRestaurant, this.btnRestaurantStatus, this.btnDailyReport, this.btnSettings });
             this.toolStrip.Name = "toolStrip";
             // 
             // lblRestaurant
@@ -386,6 +457,12 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.btnDailyReport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.btnDailyReport.Name = "btnDailyReport";
             this.btnDailyReport.Click += new System.EventHandler(this.btnDailyReport_Click);
+            // 
+            // btnSettings
+            // 
+            this.btnSettings.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnSettings.Name = "btnSettings";
+            this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
             // 
             // MainTabControl
             // 

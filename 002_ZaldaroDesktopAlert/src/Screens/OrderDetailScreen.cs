@@ -26,7 +26,6 @@ namespace Zaldaro.Desktop.Alert.Screens
         private readonly OrderDTO _order;
         private readonly PrintService _printService;
         private readonly LinePrintService _linePrintService;
-        private SambaPosPosIntegration _sambaPosPosIntegration;
         private bool _isPrinted;
         private byte? _eta;
 
@@ -158,79 +157,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             {
                 if (response != null && response.ResponseStatus == RestResponseStatus.Completed && response.Data != null && response.Data.ErrorCode == 0)
                 {
-                    if (AppSettings.Current.PosIntegrationType == (int)Enums.PosIntegrationType.SambaPos &&
-                        AppSettings.Current.SambaPosSettings != null)
-                    {
-                        SambaPosSettingsDTO posIntegrationSettingsDto =
-                            JsonConvert.DeserializeObject<SambaPosSettingsDTO>(
-                                AppSettings.Current.SambaPosSettings);
-
-                        _sambaPosPosIntegration = new SambaPosPosIntegration(Program.AppDataFolder,
-                            posIntegrationSettingsDto);
-
-                        ResultDTO posIntegrationResult = _sambaPosPosIntegration.CreateOrder(_order);
-
-                        // A failed POS order does not undo the acceptance already stored by the
-                        // server. It is shown and logged, and the remaining steps still run.
-                        if (posIntegrationResult.ErrorCode != 0)
-                        {
-                            PopupNotificationHelper.SetErrorMessage(Lang.Get(LangKey.ERROR),
-                                Lang.Get(LangKey.ERROR_POS_INTEGRATION_CREATE_ORDER));
-
-                            Program.Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name,
-                                new Exception(posIntegrationResult.Message));
-                        }
-                    }
-
-                    if (AppSettings.Current.PosIntegrationType == (int)Enums.PosIntegrationType.JaldeTor &&
-                        AppSettings.Current.JaldeTorSettings != null)
-                    {
-                        JaldeTorSettingsDTO posIntegrationSettingsDto =
-                            JsonConvert.DeserializeObject<JaldeTorSettingsDTO>(
-                                AppSettings.Current.JaldeTorSettings);
-
-                        JaldeTorPosIntegration posIntegration =
-                            new JaldeTorPosIntegration(Program.AppDataFolder, posIntegrationSettingsDto);
-
-                        ResultDTO posIntegrationResult = posIntegration.CreateOrder(_order);
-
-                        if (posIntegrationResult.ErrorCode != 0)
-                        {
-                            PopupNotificationHelper.SetErrorMessage(Lang.Get(LangKey.ERROR),
-                                Lang.Get(LangKey.ERROR_POS_INTEGRATION_CREATE_ORDER));
-
-                            Program.Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name,
-                                new Exception(posIntegrationResult.Message));
-                        }
-                    }
-
-                    if (AppSettings.Current.AutoPrint)
-                    {
-                        try
-                        {
-                            if (AppSettings.Current.PosPrinter)
-                            {
-                                // Auto-print uses the same printer choice as the print button.
-                                // PosPrinter selects line printing, and otherwise the template is
-                                // printed.
-                                LinePrintService linePrintService = new LinePrintService(_order);
-                                linePrintService.Print();
-                            }
-                            else
-                            {
-                                PrintService printService = new PrintService();
-                                printService.PrintOrder(_order, AppSettings.Current.PrintTemplateSource);
-                            }
-
-                            // This is set only when printing did not throw. After an auto-print
-                            // failure, closing still asks for confirmation.
-                            _isPrinted = true;
-                        }
-                        catch (Exception exception)
-                        {
-                            Program.Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, exception);
-                        }
-                    }
+                    _isPrinted |= AcceptedOrderService.PassOnAndPrint(_order);
 
                     MainScreen.Instance.RefreshPendingOrders();
                     MainScreen.Instance.RefreshProcessedOrders();
