@@ -11,6 +11,7 @@ install_missing() {
   command -v cupsd >/dev/null || need+=(cups)
   [ -e /usr/lib/cups/backend/cups-pdf ] || need+=(printer-driver-cups-pdf)
   command -v pdftotext >/dev/null || need+=(poppler-utils)
+  command -v sqlite3 >/dev/null || need+=(sqlite3)
   if [ ${#need[@]} -gt 0 ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null || return 1
   fi

@@ -22,6 +22,20 @@ namespace Zaldaro.Tests
         public AdminClient Client { get; } = new AdminClient(new Desktop.Alert.RestClient());
         public LoginResponse Login { get; }
 
+        /// <summary>
+        /// Under Mono, in the runner's app domain, the first network call leaves ConfigurationManager
+        /// reading no more than machine.config; Entity Framework and the ADO.NET provider list read
+        /// the tests' config once, so they read it before any test does.
+        /// </summary>
+        static AdminApiFixture()
+        {
+            using (var model = new Desktop.PosIntegration.JaldeTor.Data.JaldeTorModel("name=JaldeTor"))
+            {
+                model.Database.Connection.Dispose();
+            }
+            System.Data.Common.DbProviderFactories.GetFactory("System.Data.SQLite.EF6");
+        }
+
         public AdminApiFixture()
         {
             Server = new AdminApiServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AdminApiData.json"), "http://127.0.0.1:5081/admin_v1/");

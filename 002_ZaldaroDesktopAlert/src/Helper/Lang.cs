@@ -107,6 +107,9 @@ namespace Zaldaro.Desktop.Alert.Helper
         ERROR_INVALID_CREDENTIALS,
         ERROR_INVALID_SESSION,
         ADD_TO_FAVOURITES,
+        PLEASE_WAIT,
+        POS_SETTINGS,
+        POS_MENU_SYNC,
     }
 
     /// <summary>
@@ -219,6 +222,9 @@ namespace Zaldaro.Desktop.Alert.Helper
             { LangKey.ERROR_INVALID_CREDENTIALS, "Invalid e-mail or password." },
             { LangKey.ERROR_INVALID_SESSION, "Your session has expired. Please log in again." },
             { LangKey.ADD_TO_FAVOURITES, "Add to favourites" },
+            { LangKey.PLEASE_WAIT, "Please wait..." },
+            { LangKey.POS_SETTINGS, "POS settings" },
+            { LangKey.POS_MENU_SYNC, "POS sync" },
         };
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace Zaldaro.Desktop.Alert.Screens
 
             DBConnectionStringTextBox.Text = settings.DatabaseConnectionString;
             // A missing menu ID shows as an empty box, which Save turns back into null.
-            RestaJetMenuIDTextBox.Text = settings.RestaJetMenuID?.ToString() ?? string.Empty;
+            RestaJetMenuIDTextBox.Text = settings.MelsaTroMenuID?.ToString() ?? string.Empty;
         }
 
         private void TestButton_Click(object sender, EventArgs e)
@@ -93,7 +93,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             var settings = new JaldeTorSettingsDTO
             {
                 DatabaseConnectionString = DBConnectionStringTextBox.Text,
-                RestaJetMenuID = restaJetMenuID
+                MelsaTroMenuID = restaJetMenuID
             };
 
             // Stored as JSON in the same setting that Load reads back.

@@ -41,6 +41,8 @@ namespace Zaldaro.Desktop.Alert.Screens
         private ToolStripButton btnRestaurantStatus;
         private ToolStripButton btnDailyReport;
         private ToolStripButton btnSettings;
+        private ToolStripButton btnPosSettings;
+        private ToolStripButton btnPosSync;
         private System.Windows.Forms.Timer pollTimer;
 
         public MainScreen()
@@ -61,6 +63,9 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
             btnDailyReport.Text = Lang.Get(LangKey.DAILYREPORT);
             btnSettings.Text = Lang.Get(LangKey.SETTINGS);
+            btnPosSettings.Text = Lang.Get(LangKey.POS_SETTINGS);
+            btnPosSync.Text = Lang.Get(LangKey.POS_MENU_SYNC);
+            ShowPosIntegration();
             ShowRestaurant();
         }
 
@@ -355,7 +360,31 @@ namespace Zaldaro.Desktop.Alert.Screens
         /// </summary>
         public void SettingsUpdated()
         {
+            ShowPosIntegration();
             CheckPendingNotifications();
+        }
+
+        /// <summary>
+        /// The POS buttons show for the chosen integration; its sync needs its settings saved.
+        /// </summary>
+        private void ShowPosIntegration()
+        {
+            int? posIntegrationType = AppSettings.Current.PosIntegrationType;
+            btnPosSettings.Visible = btnPosSync.Visible = posIntegrationType != null;
+            btnPosSync.Enabled = !string.IsNullOrEmpty(posIntegrationType == (int)PosIntegrationType.JaldeTor ? AppSettings.Current.JaldeTorSettings : AppSettings.Current.SambaPosSettings);
+        }
+
+        private void btnPosSettings_Click(object sender, EventArgs e)
+        {
+            Form screen = AppSettings.Current.PosIntegrationType == (int)PosIntegrationType.JaldeTor ? (Form)new JaldeTorPosIntegrationSettingsScreen() : new SambaPosPosIntegrationSettingsScreen();
+            screen.ShowDialog(this);
+            ShowPosIntegration();
+        }
+
+        private void btnPosSync_Click(object sender, EventArgs e)
+        {
+            Form screen = AppSettings.Current.PosIntegrationType == (int)PosIntegrationType.JaldeTor ? (Form)new JaldeTorPosIntegrationSync() : new SambaPosPosIntegrationSync();
+            screen.ShowDialog(this);
         }
 
         private void ShowRestaurant()
@@ -420,6 +449,8 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.btnRestaurantStatus = new System.Windows.Forms.ToolStripButton();
             this.btnDailyReport = new System.Windows.Forms.ToolStripButton();
             this.btnSettings = new System.Windows.Forms.ToolStripButton();
+            this.btnPosSettings = new System.Windows.Forms.ToolStripButton();
+            this.btnPosSync = new System.Windows.Forms.ToolStripButton();
             this.MainTabControl = new System.Windows.Forms.TabControl();
             this.lvPendingOrders = NewList("lvPendingOrders");
             this.lvPendingReservations = NewList("lvPendingReservations");
@@ -437,7 +468,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             // toolStrip
             // 
             this.toolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblRestaurant, this.btnRestaurantStatus, this.btnDailyReport, this.btnSettings });
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblRestaurant, this.btnRestaurantStatus, this.btnDailyReport, this.btnSettings, this.btnPosSettings, this.btnPosSync });
             this.toolStrip.Name = "toolStrip";
             // 
             // lblRestaurant
@@ -463,6 +494,18 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.btnSettings.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.btnSettings.Name = "btnSettings";
             this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
+            // 
+            // btnPosSettings
+            // 
+            this.btnPosSettings.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnPosSettings.Name = "btnPosSettings";
+            this.btnPosSettings.Click += new System.EventHandler(this.btnPosSettings_Click);
+            // 
+            // btnPosSync
+            // 
+            this.btnPosSync.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnPosSync.Name = "btnPosSync";
+            this.btnPosSync.Click += new System.EventHandler(this.btnPosSync_Click);
             // 
             // MainTabControl
             // 

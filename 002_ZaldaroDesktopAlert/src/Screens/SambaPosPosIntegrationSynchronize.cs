@@ -50,13 +50,13 @@ namespace Zaldaro.Desktop.Alert.Screens
             SkipNameCheckBox.Checked = AppSettings.Current.PosIntegrationMenuSkipFields.Contains(MenuImportSkipField.Name);
             SkipDescriptionCheckBox.Checked = AppSettings.Current.PosIntegrationMenuSkipFields.Contains(MenuImportSkipField.Description);
             SkipPriceCheckBox.Checked = AppSettings.Current.PosIntegrationMenuSkipFields.Contains(MenuImportSkipField.Price);
-            SkipVisibilityCheckBox.Checked = AppSettings.Current.PosIntegrationMenuSkipFields.Contains(MenuImportSkipField.Visible);
+            SkipVisibilityCheckBox.Checked = AppSettings.Current.PosIntegrationMenuSkipFields.Contains(MenuImportSkipField.Visibility);
             SkipSortOrderCheckBox.Checked = AppSettings.Current.PosIntegrationMenuSkipFields.Contains(MenuImportSkipField.SortOrder);
             // The settings are read once, here; changes to JaldeTorSettings made while this form is
             // open are not seen until it is opened again.
             _jaldeTorSettingsDTO = JsonConvert.DeserializeObject<JaldeTorSettingsDTO>(AppSettings.Current.JaldeTorSettings);
             _jaldeTorPosIntegration = new JaldeTorPosIntegration(Program.AppDataFolder, _jaldeTorSettingsDTO);
-            _adminClient = new AdminClient(new Zaldaro.Api.RestClient());
+            _adminClient = new AdminClient(new RestClient());
         }
 
         private void BtnGetMenu_Click(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                     }
                     if (SkipVisibilityCheckBox.Checked)
                     {
-                        skipFields.Add(MenuImportSkipField.Visible);
+                        skipFields.Add(MenuImportSkipField.Visibility);
                     }
                     if (SkipSortOrderCheckBox.Checked)
                     {
@@ -107,7 +107,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                     }
                     // The thread ends after this call; the outcome arrives later through
                     // MenuImportCompleted, which is the only place this path re-enables the form.
-                    _adminClient.MenuImport(SessionService.SessionToken, _jaldeTorSettingsDTO.MelsaTroMenuID, getMenuResult.Data, MenuImportDeleteType.DeleteAlways, skipFields, MenuImportCompleted);
+                    _adminClient.MenuImport(SessionService.SessionToken, _jaldeTorSettingsDTO.MelsaTroMenuID, getMenuResult.Data, MenuImportDeleteType.DeleteAll, skipFields, MenuImportCompleted);
                 }
                 else
                 {
@@ -138,7 +138,7 @@ namespace Zaldaro.Desktop.Alert.Screens
 
                 // Transport success and a parsed body are checked before the server's own
                 // ErrorCode, which is only meaningful once Data is present.
-                if (response != null && response.ResponseStatus == Zaldaro.Api.RestResponseStatus.Success && response.Data != null)
+                if (response != null && response.ResponseStatus == Zaldaro.Api.RestResponseStatus.Completed && response.Data != null)
                 {
                     if (response.Data.ErrorCode == 0)
                     {
@@ -160,7 +160,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                         }
                         if (SkipVisibilityCheckBox.Checked)
                         {
-                            AppSettings.Current.PosIntegrationMenuSkipFields.Add(MenuImportSkipField.Visible);
+                            AppSettings.Current.PosIntegrationMenuSkipFields.Add(MenuImportSkipField.Visibility);
                         }
                         if (SkipSortOrderCheckBox.Checked)
                         {
@@ -322,7 +322,7 @@ namespace Zaldaro.Desktop.Alert.Screens
 
             _sambaPosSettingsDTO = JsonConvert.DeserializeObject<SambaPosSettingsDTO>(AppSettings.Current.SambaPosSettings);
             _sambaPosPosIntegration = new SambaPosPosIntegration(Program.AppDataFolder, _sambaPosSettingsDTO);
-            _adminClient = new AdminClient(new Zaldaro.Api.RestClient());
+            _adminClient = new AdminClient(new RestClient());
         }
 
         private void BtnGetMenu_Click(object sender, EventArgs e)
@@ -358,11 +358,11 @@ namespace Zaldaro.Desktop.Alert.Screens
                             var skipFields = new List<MenuImportSkipField>();
                             if (SkipVisibilityCheckBox.Checked)
                             {
-                                skipFields.Add(MenuImportSkipField.Visible);
+                                skipFields.Add(MenuImportSkipField.Visibility);
                             }
                             // Visibility is the only skip field here and it is never saved, so the
                             // checkbox starts unchecked each time the form opens.
-                            _adminClient.MenuImport(SessionService.SessionToken, _sambaPosSettingsDTO.MelsaTroMenuID, getMenuResult.Data, MenuImportDeleteType.DeleteAlways, skipFields, MenuImportCompleted);
+                            _adminClient.MenuImport(SessionService.SessionToken, _sambaPosSettingsDTO.MelsaTroMenuID, getMenuResult.Data, MenuImportDeleteType.DeleteAll, skipFields, MenuImportCompleted);
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                 Enabled = true;
                 _loadingScreen.Hide();
 
-                if (response != null && response.ResponseStatus == Zaldaro.Api.RestResponseStatus.Success && response.Data != null)
+                if (response != null && response.ResponseStatus == Zaldaro.Api.RestResponseStatus.Completed && response.Data != null)
                 {
                     if (response.Data.ErrorCode == 0)
                     {
@@ -496,7 +496,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                 Enabled = true;
                 _loadingScreen.Hide();
 
-                if (response != null && response.ResponseStatus == Zaldaro.Api.RestResponseStatus.Success && response.Data != null)
+                if (response != null && response.ResponseStatus == Zaldaro.Api.RestResponseStatus.Completed && response.Data != null)
                 {
                     if (response.Data.ErrorCode == 0)
                     {
