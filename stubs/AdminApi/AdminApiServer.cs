@@ -108,6 +108,9 @@ namespace Zaldaro.Stubs.AdminApi
             byte[] bytes = Encoding.UTF8.GetBytes(result == null ? "" : JsonConvert.SerializeObject(result));
             context.Response.StatusCode = result == null ? 404 : 200;
             context.Response.ContentType = "application/json; charset=utf-8";
+            // No kept-alive connections: a client never finds a stand-in that was restarted on the
+            // same port behind a pooled one.
+            context.Response.KeepAlive = false;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
         }
