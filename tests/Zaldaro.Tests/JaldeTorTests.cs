@@ -148,7 +148,7 @@ namespace Zaldaro.Tests
             Assert.True(Ui.Run(() => Ui.Find<CheckBox>(sync, "SkipNameCheckBox").Checked && !Ui.Find<CheckBox>(sync, "SkipDescriptionCheckBox").Checked));
             Ui.Run(() => sync.Close());
 
-            File.Delete(Db);
+            AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=Nothing", MelsaTroMenuID = 7 });
             int imports = _api.Server.Received.Count(r => r.StartsWith("Menu/Import"));
             sync = OpenFromMain(main, "btnPosSync", "JaldeTorPosIntegrationSync");
             Ui.Post(() => Ui.Find<Button>(sync, "btnGetMenu").PerformClick());

@@ -72,7 +72,7 @@ namespace Zaldaro.Tests
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "a message box");
             return Run(() =>
             {
-                string said = string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                string said = box.Text + "|" + string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                     .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
                 box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
                 return said;
