@@ -28,6 +28,8 @@ namespace Zaldaro.Desktop.Alert.Screens
         public static SettingsScreen SettingsScreenInstance;
 
         private readonly AdminClient _adminClient = new AdminClient(new RestClient());
+        /// <summary>The local API server, while EnableApiServer is on.</summary>
+        private WebServerService _webServerService;
         /// <summary>Orders whose automatic acceptance is on its way.</summary>
         private readonly HashSet<int> _autoAccepting = new HashSet<int>();
         private System.ComponentModel.IContainer components;
@@ -77,11 +79,13 @@ namespace Zaldaro.Desktop.Alert.Screens
             RefreshPendingReservations();
             CheckPendingNotifications();
             pollTimer.Start();
+            StartApiServer();
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             pollTimer.Stop();
+            StopApiServer();
             Instance = null;
             base.OnFormClosed(e);
         }
@@ -355,13 +359,33 @@ namespace Zaldaro.Desktop.Alert.Screens
         }
 
         /// <summary>
-        /// Applies saved settings at once: the popups and auto-accept act on them from the next
-        /// check, made now.
+        /// Applies saved settings at once: the POS buttons, the local API server on its URL or
+        /// stopped, and the popups and auto-accept from the next check, made now.
         /// </summary>
         public void SettingsUpdated()
         {
             ShowPosIntegration();
+            StopApiServer();
+            StartApiServer();
             CheckPendingNotifications();
+        }
+
+        private void StartApiServer()
+        {
+            if (AppSettings.Current.EnableApiServer)
+            {
+                _webServerService = new WebServerService(AppSettings.Current.ApiServerUrl);
+                _webServerService.Start();
+            }
+        }
+
+        private void StopApiServer()
+        {
+            if (_webServerService != null)
+            {
+                _webServerService.Stop();
+                _webServerService = null;
+            }
         }
 
         /// <summary>
