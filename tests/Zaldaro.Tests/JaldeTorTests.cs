@@ -80,25 +80,11 @@ namespace Zaldaro.Tests
             Assert.Equal(2, Directory.GetFiles(Program.AppDataFolder, "JaldeTor_*_Menu_*.json").Length);
         }
 
-        static Form WaitForForm(string name)
-        {
-            Form form = null;
-            Ui.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && f.Visible)) != null, name);
-            return form;
-        }
-
-        /// <summary>Opens the POS settings or sync window from MainScreen, as the user does.</summary>
-        Form OpenFromMain(MainScreen main, string button, string window)
-        {
-            Ui.Post(() => Ui.Find<ToolStrip>(main, "toolStrip").Items[button].PerformClick());
-            return WaitForForm(window);
-        }
-
         [Fact]
         public void Settings_TestConnectionAndSave()
         {
             MainScreen main = Ui.LogIn(_api);
-            Form settings = OpenFromMain(main, "btnPosSettings", "JaldeTorPosIntegrationSettingsScreen");
+            Form settings = Ui.OpenFromMain(main, "btnPosSettings", "JaldeTorPosIntegrationSettingsScreen");
             TextBox connection = Ui.Run(() => Ui.Find<TextBox>(settings, "DBConnectionStringTextBox"));
             Button test = Ui.Run(() => Ui.Find<Button>(settings, "btnTestConnection"));
 
@@ -117,7 +103,7 @@ namespace Zaldaro.Tests
             Assert.Equal("name=JaldeTor", saved.DatabaseConnectionString);
             Assert.Equal(7, saved.MelsaTroMenuID);
 
-            settings = OpenFromMain(main, "btnPosSettings", "JaldeTorPosIntegrationSettingsScreen");
+            settings = Ui.OpenFromMain(main, "btnPosSettings", "JaldeTorPosIntegrationSettingsScreen");
             Assert.Equal("7", Ui.Run(() => Ui.Find<TextBox>(settings, "RestaJetMenuIDTextBox").Text));
             Assert.Equal("name=JaldeTor", Ui.Run(() => Ui.Find<TextBox>(settings, "DBConnectionStringTextBox").Text));
         }
@@ -127,7 +113,7 @@ namespace Zaldaro.Tests
         {
             AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=JaldeTor", MelsaTroMenuID = 7 });
             MainScreen main = Ui.LogIn(_api);
-            Form sync = OpenFromMain(main, "btnPosSync", "JaldeTorPosIntegrationSync");
+            Form sync = Ui.OpenFromMain(main, "btnPosSync", "JaldeTorPosIntegrationSync");
             Ui.Post(() =>
             {
                 Ui.Find<CheckBox>(sync, "SkipNameCheckBox").Checked = true;
@@ -144,13 +130,13 @@ namespace Zaldaro.Tests
             AppSettings.Reload();
             Assert.Equal(new[] { MenuImportSkipField.Name, MenuImportSkipField.Price }, AppSettings.Current.PosIntegrationMenuSkipFields.ToArray());
 
-            sync = OpenFromMain(main, "btnPosSync", "JaldeTorPosIntegrationSync");
+            sync = Ui.OpenFromMain(main, "btnPosSync", "JaldeTorPosIntegrationSync");
             Assert.True(Ui.Run(() => Ui.Find<CheckBox>(sync, "SkipNameCheckBox").Checked && !Ui.Find<CheckBox>(sync, "SkipDescriptionCheckBox").Checked));
             Ui.Run(() => sync.Close());
 
             AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=Nothing", MelsaTroMenuID = 7 });
             int imports = _api.Server.Received.Count(r => r.StartsWith("Menu/Import"));
-            sync = OpenFromMain(main, "btnPosSync", "JaldeTorPosIntegrationSync");
+            sync = Ui.OpenFromMain(main, "btnPosSync", "JaldeTorPosIntegrationSync");
             Ui.Post(() => Ui.Find<Button>(sync, "btnGetMenu").PerformClick());
             Assert.Contains("JaldeTor Connection Failed.", Ui.AnswerMessageBox("OK"));
             Assert.Equal(imports, _api.Server.Received.Count(r => r.StartsWith("Menu/Import")));
@@ -218,7 +204,7 @@ namespace Zaldaro.Tests
             OrderDTO order = TillOrder(1202, "x@example.com");
             order.Customer = null;
             Ui.Run(() => Assert.False(AcceptedOrderService_PassOn(order)));
-            Form popup = WaitForForm("ErrorPopup");
+            Form popup = Ui.WaitForForm("ErrorPopup");
             Assert.Equal(Lang.Get(LangKey.ERROR_POS_INTEGRATION_CREATE_ORDER), Ui.Run(() => Ui.Find<Label>(popup, "lblMessage").Text));
             Assert.Equal("", Sql("SELECT OrderID FROM Orders WHERE WebOrderID = 1202;"));
         }

@@ -51,24 +51,11 @@ namespace Zaldaro.Tests
             OrderMethodDeliveryName = "Delivery", OrderMethodPickupName = "Pickup", OrderMethodEatInName = "EatIn", OrderMethodTableOrderName = "TableOrder"
         };
 
-        static Form WaitForForm(string name)
-        {
-            Form form = null;
-            Ui.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && f.Visible)) != null, name);
-            return form;
-        }
-
-        Form OpenFromMain(MainScreen main, string button, string window)
-        {
-            Ui.Post(() => Ui.Find<ToolStrip>(main, "toolStrip").Items[button].PerformClick());
-            return WaitForForm(window);
-        }
-
         [Fact]
         public void Settings_DefaultsTest_SaveRefusedWithoutLicence()
         {
             MainScreen main = Ui.LogIn(_api);
-            Form settings = OpenFromMain(main, "btnPosSettings", "SambaPosPosIntegrationSettingsScreen");
+            Form settings = Ui.OpenFromMain(main, "btnPosSettings", "SambaPosPosIntegrationSettingsScreen");
             TextBox host = Ui.Run(() => Ui.Find<TextBox>(settings, "HostTextBox"));
             Assert.Equal("http://localhost:9020", Ui.Run(() => host.Text));
             Assert.Equal("melsatro", Ui.Run(() => Ui.Find<TextBox>(settings, "ApplicationIdentifierTextBox").Text));
@@ -94,7 +81,7 @@ namespace Zaldaro.Tests
         {
             AppSettings.Current.SambaPosSettings = JsonConvert.SerializeObject(Settings());
             MainScreen main = Ui.LogIn(_api);
-            Form sync = OpenFromMain(main, "btnPosSync", "SambaPosPosIntegrationSync");
+            Form sync = Ui.OpenFromMain(main, "btnPosSync", "SambaPosPosIntegrationSync");
             foreach (string button in new[] { "btnGetMenu", "btnGetTables" })
             {
                 Ui.Post(() => Ui.Find<Button>(sync, button).PerformClick());
@@ -170,7 +157,7 @@ namespace Zaldaro.Tests
             int tickets = _pos.Tickets.Count;
             OrderDTO order = _api.Server.Data.Orders.Single(o => o.ID == 1003);
             Ui.Run(() => AcceptedOrderService.PassOnAndPrint(order));
-            Assert.Equal(Lang.Get(LangKey.ERROR_POS_INTEGRATION_CREATE_ORDER), Ui.Run(() => Ui.Find<Label>(WaitForForm("ErrorPopup"), "lblMessage").Text));
+            Assert.Equal(Lang.Get(LangKey.ERROR_POS_INTEGRATION_CREATE_ORDER), Ui.Run(() => Ui.Find<Label>(Ui.WaitForForm("ErrorPopup"), "lblMessage").Text));
             Assert.Equal(tickets, _pos.Tickets.Count);
         }
 

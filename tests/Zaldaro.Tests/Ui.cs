@@ -106,6 +106,20 @@ namespace Zaldaro.Tests
             return Run(() => MainScreen.Instance);
         }
 
+        public static Form WaitForForm(string name)
+        {
+            Form form = null;
+            WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && f.Visible)) != null, name);
+            return form;
+        }
+
+        /// <summary>Opens a window from MainScreen's tool bar, as the user does.</summary>
+        public static Form OpenFromMain(MainScreen main, string button, string window)
+        {
+            Post(() => Find<ToolStrip>(main, "toolStrip").Items[button].PerformClick());
+            return WaitForForm(window);
+        }
+
         /// <summary>Closes every window the test left open.</summary>
         public static void CloseAll() => Run(() =>
         {
