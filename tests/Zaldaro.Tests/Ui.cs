@@ -50,7 +50,7 @@ namespace Zaldaro.Tests
                 if (Run(condition)) { return; }
                 Thread.Sleep(100);
             }
-            Assert.True(false, "timed out waiting for " + what);
+            Assert.True(false, "timed out waiting for " + what + "; open: " + Run(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Name + " '" + f.Text + "'"))));
         }
 
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
@@ -121,9 +121,15 @@ namespace Zaldaro.Tests
         }
 
         /// <summary>Closes every window the test left open.</summary>
-        public static void CloseAll() => Run(() =>
+        public static void CloseAll()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) { form.Close(); }
-        });
+            // Newest first, so a modal window closes before the window that opened it; then the
+            // modal loops unwind.
+            for (int i = 0; i < 50 && Run(() => Application.OpenForms.Count) > 0; i++)
+            {
+                Post(() => { foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList()) { form.Close(); } });
+                Thread.Sleep(100);
+            }
+        }
     }
 }
