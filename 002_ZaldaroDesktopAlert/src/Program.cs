@@ -21,10 +21,23 @@ namespace Zaldaro.Desktop.Alert
         public static bool IsDebug = false;
 #endif
 
+        /// <summary>
+        /// Under Mono the first web request swaps the configuration system for one that misreads
+        /// the entityFramework section (or, in a test runner's domain, reads no file at all).
+        /// Entity Framework and the ADO.NET provider list read the config once, so they read it
+        /// here, first.
+        /// </summary>
+        public static void ReadDataConfiguration()
+        {
+            System.Data.Entity.DbConfiguration.DependencyResolver.GetService(typeof(System.Data.Entity.Infrastructure.IDbConnectionFactory), null);
+            System.Data.Common.DbProviderFactories.GetFactoryClasses();
+        }
+
         [STAThread]
         static void Main()
         {
             log4net.Config.BasicConfigurator.Configure();
+            ReadDataConfiguration();
             Directory.CreateDirectory(AppDataFolder);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -22,18 +22,10 @@ namespace Zaldaro.Tests
         public AdminClient Client { get; } = new AdminClient(new Desktop.Alert.RestClient());
         public LoginResponse Login { get; }
 
-        /// <summary>
-        /// Under Mono, in the runner's app domain, the first network call leaves ConfigurationManager
-        /// reading no more than machine.config; Entity Framework and the ADO.NET provider list read
-        /// the tests' config once, so they read it before any test does.
-        /// </summary>
+        /// <summary>The config read as the program reads it at its start.</summary>
         static AdminApiFixture()
         {
-            using (var model = new Desktop.PosIntegration.JaldeTor.Data.JaldeTorModel("name=JaldeTor"))
-            {
-                model.Database.Connection.Dispose();
-            }
-            System.Data.Common.DbProviderFactories.GetFactory("System.Data.SQLite.EF6");
+            Desktop.Alert.Program.ReadDataConfiguration();
         }
 
         public AdminApiFixture()
