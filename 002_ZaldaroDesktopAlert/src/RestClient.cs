@@ -58,7 +58,7 @@ namespace Zaldaro.Desktop.Alert
                 catch (Exception ex)
                 {
                     // Exceptions thrown by the callback also land here, so the callback then runs
-                    // a second time with Failed.
+                    // a second time with Error.
                     Program.Log.Error("RestClient.ExecuteAsync", ex);
                     callback(new Api.RestResponse<T>() { ResponseStatus = RestResponseStatus.Error });
                 }
