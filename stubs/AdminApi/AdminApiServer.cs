@@ -69,15 +69,10 @@ namespace Zaldaro.Stubs.AdminApi
             _listener.Close();
         }
 
-        /// <summary>A new order or reservation arriving at the service.</summary>
+        /// <summary>A new order arriving at the service.</summary>
         public void AddOrder(OrderDTO order)
         {
             lock (Data) { Data.Orders.Add(order); }
-        }
-
-        public void AddReservation(ReservationDTO reservation)
-        {
-            lock (Data) { Data.Reservations.Add(reservation); }
         }
 
         void OnContext(IAsyncResult ar)

@@ -17,11 +17,11 @@ using Unosquare.Labs.EmbedIO.Constants;
 
 namespace Unosquare.Labs.EmbedIO.Constants
 {
-    public enum RoutingStrategy { Wildcard, Regex }
+    public enum RoutingStrategy { Regex }
 
-    public enum HttpListenerMode { EmbedIO, Mono }
+    public enum HttpListenerMode { Mono }
 
-    public enum HttpVerbs { Any, Delete, Get, Head, Options, Patch, Post, Put }
+    public enum HttpVerbs { Any, Get, Post }
 }
 
 namespace Unosquare.Labs.EmbedIO
@@ -46,7 +46,7 @@ namespace Unosquare.Labs.EmbedIO
         public HttpListenerResponse Response => _context.Response;
     }
 
-    public class WebServer : IDisposable
+    public class WebServer
     {
         readonly HttpListener _listener = new HttpListener();
         readonly List<IWebModule> _modules = new List<IWebModule>();
@@ -101,8 +101,6 @@ namespace Unosquare.Labs.EmbedIO
                 context.Response.Close();
             }
         }
-
-        public void Dispose() => _listener.Close();
     }
 
     public static class Extensions

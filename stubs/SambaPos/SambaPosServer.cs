@@ -237,12 +237,6 @@ namespace Zaldaro.Stubs.SambaPos
                 case "getOrderTagGroups":
                     result = Data["orderTagGroups"][call.Value("productId").ToString()]?[call.String("portion") ?? ""] ?? new JArray();
                     break;
-                case "getTicket":
-                    {
-                        SambaPosTicket ticket = Tickets.Single(t => t.Id == (int)call.Value("id"));
-                        result = new JObject { ["id"] = ticket.Id, ["uid"] = ticket.Uid, ["type"] = ticket.Type, ["note"] = ticket.Note, ["tags"] = ticket.Tags, ["states"] = ticket.States };
-                        break;
-                    }
                 case "postResetProductCacheMessage":
                 case "postResetEntityCacheMessage":
                 case "postResetCacheMessage":

@@ -109,16 +109,12 @@ namespace Zaldaro.Tests
         public void Settings_TurnTheServerOffAndOnAnotherPort()
         {
             Assert.Equal(200, Http("GET", Url + "api/settings").Status);
-            Ui.Run(() => Ui.Find<ToolStrip>(_main, "toolStrip").Items["btnSettings"].PerformClick());
-            Ui.WaitFor(() => MainScreen.SettingsScreenInstance != null && MainScreen.SettingsScreenInstance.Visible, "the settings window");
-            SettingsScreen settings = Ui.Run(() => MainScreen.SettingsScreenInstance);
+            var settings = Ui.OpenFromMain(_main, "btnSettings", "SettingsScreen");
             Ui.Run(() => { Ui.Find<CheckBox>(settings, "cbxEnableApiServer").Checked = false; Ui.Find<Button>(settings, "btnOk").PerformClick(); });
             Ui.WaitFor(() => MainScreen.SettingsScreenInstance == null, "the settings closed");
             Assert.Equal(0, Http("GET", Url + "api/settings").Status);
 
-            Ui.Run(() => Ui.Find<ToolStrip>(_main, "toolStrip").Items["btnSettings"].PerformClick());
-            Ui.WaitFor(() => MainScreen.SettingsScreenInstance != null && MainScreen.SettingsScreenInstance.Visible, "the settings window");
-            settings = Ui.Run(() => MainScreen.SettingsScreenInstance);
+            settings = Ui.OpenFromMain(_main, "btnSettings", "SettingsScreen");
             Ui.Run(() =>
             {
                 Ui.Find<CheckBox>(settings, "cbxEnableApiServer").Checked = true;

@@ -29,12 +29,7 @@ namespace Zaldaro.Tests
 
         public void Dispose() { Ui.CloseAll(); _api.Dispose(); }
 
-        SettingsScreen OpenSettings()
-        {
-            Ui.Run(() => Ui.Find<ToolStrip>(_main, "toolStrip").Items["btnSettings"].PerformClick());
-            Ui.WaitFor(() => MainScreen.SettingsScreenInstance != null && MainScreen.SettingsScreenInstance.Visible, "the settings window");
-            return Ui.Run(() => MainScreen.SettingsScreenInstance);
-        }
+        SettingsScreen OpenSettings() => (SettingsScreen)Ui.OpenFromMain(_main, "btnSettings", "SettingsScreen");
 
         static T C<T>(Form form, string name) where T : Control => Ui.Find<T>(form, name);
 
