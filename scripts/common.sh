@@ -19,7 +19,7 @@ install_missing() {
 
 # The standard printer: CUPS with the cups-pdf queue PDF, its PDFs in ~/PDF.
 start_printers() {
-  lpstat -r >/dev/null 2>&1 || { cupsd || /usr/sbin/cupsd; sleep 1; }
+  lpstat -r 2>/dev/null | grep -qx "scheduler is running" || { cupsd || /usr/sbin/cupsd; sleep 1; }
   lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null
   lpstat -p PDF >/dev/null 2>&1
 }
