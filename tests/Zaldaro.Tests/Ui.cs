@@ -25,9 +25,12 @@ namespace Zaldaro.Tests
             Control invoker = null;
             var thread = new Thread(() =>
             {
-                invoker = new Control();
-                IntPtr handle = invoker.Handle;
-                ready.Set();
+                try
+                {
+                    invoker = new Control();
+                    IntPtr handle = invoker.Handle;
+                }
+                finally { ready.Set(); }
                 Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
