@@ -67,7 +67,6 @@ namespace Zaldaro.Desktop.Alert.Helper
 
         public void Save()
         {
-            Directory.CreateDirectory(Program.AppDataFolder);
             File.WriteAllText(Path.Combine(Program.AppDataFolder, FileName), JsonConvert.SerializeObject(this, Formatting.Indented));
         }
     }

@@ -43,7 +43,6 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            Directory.CreateDirectory(Program.AppDataFolder);
             File.WriteAllText(_fileName, txtTemplate.Text);
             Close();
         }
