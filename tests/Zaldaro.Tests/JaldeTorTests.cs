@@ -187,12 +187,12 @@ namespace Zaldaro.Tests
             }
 
             Assert.Equal("1|new.customer@example.com|Ada Lovelace", Sql("SELECT CustomerID, EmailAddress, C_FName FROM Customer;"));
-            Assert.Equal("1200|58|42|1|1|1\n1201|59|42|1|1|1".Replace("\\n", "\n"), Sql("SELECT WebOrderID, OrderNumber, WorkPeriodNumber, PayMode, CustomerID, OrderType FROM Orders WHERE WebOrderID IS NOT NULL ORDER BY OrderID;"));
+            Assert.Equal("1200|58|42|1|1|1\n1201|59|42|1|1|1", Sql("SELECT WebOrderID, OrderNumber, WorkPeriodNumber, PayMode, CustomerID, OrderType FROM Orders WHERE WebOrderID IS NOT NULL ORDER BY OrderID;"));
             // Item lines: the pizza by its size option, the deal by its meal; the deal's parts
             // numbered across the order; extras by their prefixes.
-            Assert.Equal("1|||101|Extra crispy\n2||1||".Replace("\\n", "\n"), Sql("SELECT OrderItemID, ProductID, MealID, ProductOptionID, OtherInstruction FROM OrderItemDetails WHERE OrderID = 2 ORDER BY OrderItemID;"));
-            Assert.Equal("1|2|1|1|2|11|103\n2|2|1|2|-1|20|".Replace("\\n", "\n"), Sql("SELECT OrderMealDealItemID, OrderItemID, MealDealID, MealDealItemID, MealDealSizeID, ProductID, ProductOptionID FROM OrderMealDealItems WHERE OrderID = 2 ORDER BY OrderMealDealItemID;"));
-            Assert.Equal("1|1|10|\n2|2|11|1".Replace("\\n", "\n"), Sql("SELECT ToppingID, OrderItemID, ProductID, OrderMealDealItemID FROM OrderToppings WHERE OrderID = 2 ORDER BY ToppingID;"));
+            Assert.Equal("1|||101|Extra crispy\n2||1||", Sql("SELECT OrderItemID, ProductID, MealID, ProductOptionID, OtherInstruction FROM OrderItemDetails WHERE OrderID = 2 ORDER BY OrderItemID;"));
+            Assert.Equal("1|2|1|1|2|11|103\n2|2|1|2|-1|20|", Sql("SELECT OrderMealDealItemID, OrderItemID, MealDealID, MealDealItemID, MealDealSizeID, ProductID, ProductOptionID FROM OrderMealDealItems WHERE OrderID = 2 ORDER BY OrderMealDealItemID;"));
+            Assert.Equal("1|1|10|\n2|2|11|1", Sql("SELECT ToppingID, OrderItemID, ProductID, OrderMealDealItemID FROM OrderToppings WHERE OrderID = 2 ORDER BY ToppingID;"));
             Assert.Equal("1|1", Sql("SELECT DressingID, OrderItemID FROM OrderDressing WHERE OrderID = 2;"));
             Assert.Equal("1|1", Sql("SELECT InstructionID, OrderItemID FROM OrderInstruction WHERE OrderID = 2;"));
         }
@@ -203,12 +203,10 @@ namespace Zaldaro.Tests
             AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=JaldeTor" });
             OrderDTO order = TillOrder(1202, "x@example.com");
             order.Customer = null;
-            Ui.Run(() => Assert.False(AcceptedOrderService_PassOn(order)));
+            Ui.Run(() => Assert.False(Desktop.Alert.Services.AcceptedOrderService.PassOnAndPrint(order)));
             Form popup = Ui.WaitForForm("ErrorPopup");
             Assert.Equal(Lang.Get(LangKey.ERROR_POS_INTEGRATION_CREATE_ORDER), Ui.Run(() => Ui.Find<Label>(popup, "lblMessage").Text));
             Assert.Equal("", Sql("SELECT OrderID FROM Orders WHERE WebOrderID = 1202;"));
         }
-
-        static bool AcceptedOrderService_PassOn(OrderDTO order) => Desktop.Alert.Services.AcceptedOrderService.PassOnAndPrint(order);
     }
 }
