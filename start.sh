@@ -10,7 +10,7 @@ start_printers || exit 1
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null' EXIT
 mono stubs/AdminApi/bin/Debug/net48/Zaldaro.Stubs.AdminApi.exe http://127.0.0.1:5080/admin_v1/ & pids+=($!)
-mono stubs/SambaPos/bin/Debug/net48/Zaldaro.Stubs.SambaPos.exe http://127.0.0.1:9020/ & pids+=($!)
+mono stubs/SambaPos/bin/Debug/net48/Zaldaro.Stubs.SambaPos.exe & pids+=($!)
 # Point AdminClient at the stand-in through the program's config.
 config=002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe.config
 grep -q 'key="AdminApiBaseUrl"' "$config" || sed -i 's#<appSettings>#<appSettings>\n    <add key="AdminApiBaseUrl" value="http://127.0.0.1:5080/admin_v1/" />#' "$config"

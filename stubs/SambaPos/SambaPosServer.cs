@@ -1,5 +1,5 @@
 // STAND-IN: SambaPOS, the point-of-sale program (a host, which cannot be had here). A plain server
-// on 127.0.0.1 answering POST /Token (password grant) and POST /api/graphql for exactly the
+// on localhost answering POST /Token (password grant) and POST /api/graphql for exactly the
 // operations SambaPosGraphQLService sends, reading each query's operation and arguments. Terminals,
 // tickets and entities live in memory; users, global settings, the menu, the order tag groups and
 // the tables come from SambaPosData.json, which holds no UserName setting. Not SambaPOS.
@@ -33,7 +33,7 @@ namespace Zaldaro.Stubs.SambaPos
 
     public class SambaPosServer : IDisposable
     {
-        public const string DefaultPrefix = "http://127.0.0.1:9020/";
+        public const string DefaultPrefix = "http://localhost:9020/";
         readonly HttpListener _listener = new HttpListener();
         readonly HashSet<string> _tokens = new HashSet<string>();
         readonly Dictionary<string, SambaPosTicket> _terminals = new Dictionary<string, SambaPosTicket>();

@@ -77,8 +77,8 @@ namespace Zaldaro.Tests
 
             var active = Http("GET", Url + "api/orders?status=Active&pageSize=20");
             Assert.Equal(200, active.Status);
-            Assert.Equal(new[] { 1003, 1002, 1001 }, active.Body["Data"].Select(o => (int)o["ID"]));
-            Assert.Equal(3, (int)Http("GET", Url + "api/orders/status-count").Body["Data"]["Active"]);
+            Assert.Equal(new[] { 1004, 1003, 1002, 1001 }, active.Body["Data"].Select(o => (int)o["ID"]));
+            Assert.Equal(4, (int)Http("GET", Url + "api/orders/status-count").Body["Data"]["Active"]);
             Assert.Equal("Ada Lovelace", (string)Http("GET", Url + "api/orders/1001").Body["Data"]["Customer"]["FullName"]);
 
             Assert.Equal(200, Http("POST", Url + "api/orders/990/ready-for-pickup").Status);

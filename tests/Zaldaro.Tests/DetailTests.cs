@@ -23,7 +23,7 @@ namespace Zaldaro.Tests
             PrintingTests.UseReceiptPrinter();
             AppSettings.Current.PosPrinter = true;
             _main = Ui.LogIn(_api);
-            Ui.WaitFor(() => List("lvPendingOrders").Items.Count == 3 && List("lvProcessedOrders").Items.Count == 3 && List("lvPendingReservations").Items.Count == 2, "the lists");
+            Ui.WaitFor(() => List("lvPendingOrders").Items.Count == 4 && List("lvProcessedOrders").Items.Count == 3 && List("lvPendingReservations").Items.Count == 2, "the lists");
         }
 
         public void Dispose() { Ui.CloseAll(); _api.Dispose(); }
@@ -86,7 +86,7 @@ namespace Zaldaro.Tests
             Assert.Equal(30, _api.Server.Data.Orders.Single(o => o.ID == 1001).Eta);
             Assert.True(PrintingTests.ReceiptPrinted);
             Assert.Contains("#1001", PrintingTests.Receipt(437));
-            Ui.WaitFor(() => List("lvPendingOrders").Items.Count == 2 && List("lvProcessedOrders").Items.Count == 4, "the lists refreshed");
+            Ui.WaitFor(() => List("lvPendingOrders").Items.Count == 3 && List("lvProcessedOrders").Items.Count == 4, "the lists refreshed");
             Ui.Run(() => detail.Close());
             Ui.WaitFor(() => MainScreen.OrderDetailScreenInstance == null, "the instance cleared");
 
@@ -125,15 +125,19 @@ namespace Zaldaro.Tests
             Assert.Equal("Out of stock;", AppSettings.Current.OrderRejectReasons);
             AppSettings.Reload();
             Assert.Equal("Out of stock;", AppSettings.Current.OrderRejectReasons);
-            Ui.WaitFor(() => List("lvPendingOrders").Items.Count == 2, "the lists refreshed");
+            Ui.WaitFor(() => List("lvPendingOrders").Items.Count == 3, "the lists refreshed");
 
             Assert.Equal(new[] { "Out of stock" }, Ui.Run(() => Ui.Find<ComboBox>(new OrderRejectScreen(), "cbxReason").Items.Cast<string>().ToArray()));
         }
 
         [Fact]
-        public void Close_UnprintedPendingAsksFirst_PrintedClosesAtOnce()
+        public void Close_AsksFirstUntilAPrintSucceeds_ThenClosesAtOnce()
         {
             OrderDetailScreen detail = OpenOrder("lvPendingOrders", 1001);
+            Environment.SetEnvironmentVariable("ZALDARO_RAW_PRINTER_DIR", "/dev/null/none");
+            Ui.Post(() => Control<Button>(detail, "btnPrint").PerformClick());
+            Assert.Contains(Lang.Get(LangKey.ERROR_PRINTING), Ui.AnswerMessageBox("OK"));
+            PrintingTests.UseReceiptPrinter();
             Ui.Post(() => Control<Button>(detail, "btnClose").PerformClick());
             Assert.Contains(Lang.Get(LangKey.CLOSE_WITHOUT_PRINTING), Ui.AnswerMessageBox("No"));
             Assert.True(Ui.Run(() => detail.Visible));

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -142,22 +141,11 @@ namespace Zaldaro.Tests
             Assert.Equal(imports, _api.Server.Received.Count(r => r.StartsWith("Menu/Import")));
         }
 
-        /// <summary>An order of the till's own products: a pizza with extras and a meal deal.</summary>
-        OrderDTO TillOrder(int id, string email)
+        /// <summary>A copy of the seed's order 1004, made of the till's own products, under another ID.</summary>
+        OrderDTO TillOrder(int id)
         {
-            OrderDTO order = JsonConvert.DeserializeObject<OrderDTO>(JsonConvert.SerializeObject(_api.Server.Data.Orders.Single(o => o.ID == 1001)));
+            OrderDTO order = JsonConvert.DeserializeObject<OrderDTO>(JsonConvert.SerializeObject(_api.Server.Data.Orders.Single(o => o.ID == 1004)));
             order.ID = id;
-            order.Customer.Email = email;
-            order.Items = new List<OrderItemDTO>
-            {
-                new OrderItemDTO { ID = 1, ProductExternalID = "10", ProductSizeExternalID = "101", Name = "Margherita (Large)", Quantity = 1, Price = 11, Total = 13.20m, Note = "Extra crispy",
-                    Options = new List<OptionDTO> { new OptionDTO { Name = "Toppings", Values = new List<OptionValueDTO> { new OptionValueDTO { ExternalID = "T-1", Name = "Mushrooms", Price = 1.2m },
-                        new OptionValueDTO { ExternalID = "D-1", Name = "Garlic mayo" }, new OptionValueDTO { ExternalID = "I-1", Name = "Well done" } } } } },
-                new OrderItemDTO { ID = 2, ProductExternalID = "MEALDEAL_1", Name = "Pizza night", Quantity = 1, Price = 19.5m, Total = 19.5m, Options = new List<OptionDTO>() },
-                new OrderItemDTO { ID = 3, ParentID = 2, ProductExternalID = "11", ProductSizeExternalID = "103", ComboGroupExternalID = "1_1_2", Name = "Pepperoni", Quantity = 1,
-                    Options = new List<OptionDTO> { new OptionDTO { Name = "Toppings", Values = new List<OptionValueDTO> { new OptionValueDTO { ExternalID = "T-2", Name = "Olives" } } } } },
-                new OrderItemDTO { ID = 4, ParentID = 2, ProductExternalID = "20", ComboGroupExternalID = "1_2_-1", Name = "Cola", Quantity = 1, Options = new List<OptionDTO>() }
-            };
             _api.Server.AddOrder(order);
             return order;
         }
@@ -166,10 +154,9 @@ namespace Zaldaro.Tests
         public void AcceptedOrder_IsWrittenToTheTill_CustomerReusedByEmail()
         {
             AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=JaldeTor", MelsaTroMenuID = 7 });
-            TillOrder(1200, "new.customer@example.com");
-            TillOrder(1201, "new.customer@example.com");
+            TillOrder(1201);
             MainScreen main = Ui.LogIn(_api);
-            foreach (int id in new[] { 1200, 1201 })
+            foreach (int id in new[] { 1004, 1201 })
             {
                 Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Cast<ListViewItem>().Any(i => i.Text == id.ToString()), "the order listed");
                 Ui.Run(() =>
@@ -186,8 +173,8 @@ namespace Zaldaro.Tests
                 Ui.WaitFor(() => MainScreen.OrderDetailScreenInstance == null, "closed");
             }
 
-            Assert.Equal("1|new.customer@example.com|Ada Lovelace", Sql("SELECT CustomerID, EmailAddress, C_FName FROM Customer;"));
-            Assert.Equal("1200|58|42|1|1|1\n1201|59|42|1|1|1", Sql("SELECT WebOrderID, OrderNumber, WorkPeriodNumber, PayMode, CustomerID, OrderType FROM Orders WHERE WebOrderID IS NOT NULL ORDER BY OrderID;"));
+            Assert.Equal("1|ada@example.com|Ada Lovelace", Sql("SELECT CustomerID, EmailAddress, C_FName FROM Customer;"));
+            Assert.Equal("1004|58|42|1|1|1\n1201|59|42|1|1|1", Sql("SELECT WebOrderID, OrderNumber, WorkPeriodNumber, PayMode, CustomerID, OrderType FROM Orders WHERE WebOrderID IS NOT NULL ORDER BY OrderID;"));
             // Item lines: the pizza by its size option, the deal by its meal; the deal's parts
             // numbered across the order; extras by their prefixes.
             Assert.Equal("1|||101|Extra crispy\n2||1||", Sql("SELECT OrderItemID, ProductID, MealID, ProductOptionID, OtherInstruction FROM OrderItemDetails WHERE OrderID = 2 ORDER BY OrderItemID;"));
@@ -201,7 +188,7 @@ namespace Zaldaro.Tests
         public void OrderWithoutCustomer_IsReported_AcceptanceStands()
         {
             AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=JaldeTor" });
-            OrderDTO order = TillOrder(1202, "x@example.com");
+            OrderDTO order = TillOrder(1202);
             order.Customer = null;
             Ui.Run(() => Assert.False(Desktop.Alert.Services.AcceptedOrderService.PassOnAndPrint(order)));
             Form popup = Ui.WaitForForm("ErrorPopup");

@@ -23,9 +23,9 @@ namespace Zaldaro.Tests
     /// </summary>
     public class SambaPosTests : IDisposable
     {
-        const string Host = "http://127.0.0.1:9021";
+        const string Host = "http://localhost:9020";
         readonly AdminApiFixture _api = new AdminApiFixture();
-        readonly SambaPosServer _pos = new SambaPosServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SambaPosData.json"), Host + "/");
+        readonly SambaPosServer _pos = new SambaPosServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SambaPosData.json"));
 
         public SambaPosTests()
         {
@@ -57,11 +57,11 @@ namespace Zaldaro.Tests
             MainScreen main = Ui.LogIn(_api);
             Form settings = Ui.OpenFromMain(main, "btnPosSettings", "SambaPosPosIntegrationSettingsScreen");
             TextBox host = Ui.Run(() => Ui.Find<TextBox>(settings, "HostTextBox"));
-            Assert.Equal("http://localhost:9020", Ui.Run(() => host.Text));
+            Assert.Equal(Host, Ui.Run(() => host.Text));
             Assert.Equal("melsatro", Ui.Run(() => Ui.Find<TextBox>(settings, "ApplicationIdentifierTextBox").Text));
 
             Button test = Ui.Run(() => Ui.Find<Button>(settings, "btnTestConnection"));
-            Ui.Post(() => { host.Text = Host; Ui.Find<TextBox>(settings, "UserNameTextBox").Text = "admin"; Ui.Find<TextBox>(settings, "PasswordTextBox").Text = "sambapos"; test.PerformClick(); });
+            Ui.Post(() => { Ui.Find<TextBox>(settings, "UserNameTextBox").Text = "admin"; Ui.Find<TextBox>(settings, "PasswordTextBox").Text = "sambapos"; test.PerformClick(); });
             Assert.Contains("Success!", Ui.AnswerMessageBox("OK"));
             Ui.Post(() => { Ui.Find<TextBox>(settings, "PasswordTextBox").Text = "wrong"; test.PerformClick(); });
             string refused = Ui.AnswerMessageBox("OK");
@@ -121,7 +121,7 @@ namespace Zaldaro.Tests
         {
             AppSettings.Current.SambaPosSettings = JsonConvert.SerializeObject(Settings());
             MainScreen main = Ui.LogIn(_api);
-            Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Count == 3, "the orders");
+            Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Count == 4, "the orders");
             Ui.Run(() =>
             {
                 ListView list = Ui.Find<ListView>(main, "lvPendingOrders");

@@ -50,7 +50,7 @@ namespace Zaldaro.Tests
         {
             MainScreen main = Ui.LogIn(_api);
             Ui.WaitFor(() => Popups().Length == 2, "the order and reservation popups");
-            Assert.Equal(3, Ui.Run(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Count));
+            Assert.Equal(4, Ui.Run(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Count));
             Assert.NotNull(Ui.Field(Popups()[0], "_player"));
 
             NotificationScreen reservationPopup = Popups().Single(p => PopupType(p) == NotificationType.PendingReservation);
@@ -60,9 +60,9 @@ namespace Zaldaro.Tests
             Ui.Run(() => Ui.Click(Ui.Find<PictureBox>(orderPopup, "pboxAnimation")));
             Assert.Equal(0, Ui.Run(() => main.MainTabControl.SelectedIndex));
             Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingOrders").SelectedItems.Count == 1, "the newest order selected");
-            Assert.Equal(1003, Ui.Run(() => ((OrderDTO)Ui.Find<ListView>(main, "lvPendingOrders").SelectedItems[0].Tag).ID));
+            Assert.Equal(1004, Ui.Run(() => ((OrderDTO)Ui.Find<ListView>(main, "lvPendingOrders").SelectedItems[0].Tag).ID));
             Ui.WaitFor(() => MainScreen.OrderDetailScreenInstance != null, "the newest order's detail");
-            Assert.Equal("1003", Ui.Run(() => Ui.Find<Label>(MainScreen.OrderDetailScreenInstance, "lblID").Text));
+            Assert.Equal("1004", Ui.Run(() => Ui.Find<Label>(MainScreen.OrderDetailScreenInstance, "lblID").Text));
             Assert.Empty(Popups());
 
             // Muted: the popup shows without a player; hidden: no popup at all.
@@ -83,21 +83,23 @@ namespace Zaldaro.Tests
         }
 
         [Fact]
-        public void Lists_FilledFromTheServiceAndRefreshedAfterChanges()
+        public void Lists_FilledFromTheService_PendingListsFollowThePoll()
         {
             MainScreen main = Ui.LogIn(_api);
             Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingReservations").Items.Count == 2
                 && Ui.Find<ListView>(main, "lvProcessedOrders").Items.Count == 3
                 && Ui.Find<ListView>(main, "lvProcessedReservations").Items.Count == 1, "the four lists");
-            Assert.Equal(new[] { "1001", "1002", "1003" }, Ui.Run(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()));
+            Assert.Equal(new[] { "1001", "1002", "1003", "1004" }, Ui.Run(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()));
 
-            AdminApiFixture.Call<BaseResponse>(cb => _api.Client.AcceptOrder(SessionService.SessionToken, 1001, 20, cb));
+            // Answered elsewhere: the next poll empties the pending orders and drops the reservation.
+            foreach (int id in new[] { 1001, 1002, 1003, 1004 })
+            {
+                AdminApiFixture.Call<BaseResponse>(cb => _api.Client.AcceptOrder(SessionService.SessionToken, id, 20, cb));
+            }
             AdminApiFixture.Call<BaseResponse>(cb => _api.Client.AcceptReservation(SessionService.SessionToken, 501, cb));
-            Ui.Run(() => { main.RefreshPendingOrders(); main.RefreshProcessedOrders(); main.RefreshPendingReservations(); });
-            Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Count == 2
-                && Ui.Find<ListView>(main, "lvProcessedOrders").Items.Count == 4
-                && Ui.Find<ListView>(main, "lvPendingReservations").Items.Count == 1
-                && Ui.Find<ListView>(main, "lvProcessedReservations").Items.Count == 2, "the refreshed lists");
+            Ui.Run(() => main.CheckPendingNotifications());
+            Ui.WaitFor(() => Ui.Find<ListView>(main, "lvPendingOrders").Items.Count == 0
+                && Ui.Find<ListView>(main, "lvPendingReservations").Items.Count == 1, "the pending lists at the next poll");
         }
 
         [Fact]

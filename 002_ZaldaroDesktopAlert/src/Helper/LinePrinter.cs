@@ -67,9 +67,13 @@ namespace Zaldaro.Desktop.Alert.Helper
             WriteBytes(0x1B, (byte)'d', 4, 0x1D, (byte)'V', 1);
         }
 
+        /// <summary>Sends the document; throws when the printer does not take it.</summary>
         public void EndDocument()
         {
-            SendBytesToPrinter(_printerName, _document.ToArray());
+            if (!SendBytesToPrinter(_printerName, _document.ToArray()))
+            {
+                throw new IOException($"The printer \"{_printerName}\" did not take the document.");
+            }
         }
 
         private void WriteBytes(params byte[] bytes)

@@ -91,8 +91,8 @@ namespace Zaldaro.Desktop.Alert.Screens
         }
 
         /// <summary>
-        /// Asks the service for the pending counts: new orders or reservations refresh their list
-        /// and pop up; no answer pops up the connection error.
+        /// Asks the service for the pending counts: each answer refreshes the pending lists, and
+        /// new orders or reservations pop up; no answer pops up the connection error.
         /// </summary>
         public void CheckPendingNotifications()
         {
@@ -112,9 +112,9 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         private void Notify(int count, NotificationType notificationType, Action refresh)
         {
+            refresh();
             if (count > 0)
             {
-                refresh();
                 NotificationPopups.Show(notificationType);
             }
             else

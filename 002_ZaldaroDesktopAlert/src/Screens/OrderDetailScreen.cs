@@ -702,7 +702,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.lblTip.Location = new Point(106, 150);
             this.lblTip.Name = "lblTip";
             this.lblTip.RightToLeft = RightToLeft.Yes;
-            this.lblTip.Size = new Size(53, 14);
+            this.lblTip.Size = new Size(53, 16);
             this.lblTip.TabIndex = 25;
             this.lblTip.Text = "0";
             // 
@@ -721,7 +721,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.lblServiceCharge.Location = new Point(106, 130);
             this.lblServiceCharge.Name = "lblServiceCharge";
             this.lblServiceCharge.RightToLeft = RightToLeft.Yes;
-            this.lblServiceCharge.Size = new Size(53, 14);
+            this.lblServiceCharge.Size = new Size(53, 16);
             this.lblServiceCharge.TabIndex = 23;
             this.lblServiceCharge.Text = "0";
             // 
@@ -800,7 +800,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.lblCardSurcharge.Location = new Point(106, 110);
             this.lblCardSurcharge.Name = "lblCardSurcharge";
             this.lblCardSurcharge.RightToLeft = RightToLeft.Yes;
-            this.lblCardSurcharge.Size = new Size(53, 14);
+            this.lblCardSurcharge.Size = new Size(53, 16);
             this.lblCardSurcharge.TabIndex = 15;
             this.lblCardSurcharge.Text = "0";
             // 
@@ -819,7 +819,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.lblDeliveryFee.Location = new Point(106, 91);
             this.lblDeliveryFee.Name = "lblDeliveryFee";
             this.lblDeliveryFee.RightToLeft = RightToLeft.Yes;
-            this.lblDeliveryFee.Size = new Size(53, 14);
+            this.lblDeliveryFee.Size = new Size(53, 16);
             this.lblDeliveryFee.TabIndex = 13;
             this.lblDeliveryFee.Text = "0";
             // 
@@ -855,7 +855,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.lblSubTotal.Location = new Point(106, 72);
             this.lblSubTotal.Name = "lblSubTotal";
             this.lblSubTotal.RightToLeft = RightToLeft.Yes;
-            this.lblSubTotal.Size = new Size(53, 14);
+            this.lblSubTotal.Size = new Size(53, 16);
             this.lblSubTotal.TabIndex = 9;
             this.lblSubTotal.Text = "0";
             // 
