@@ -185,7 +185,7 @@ namespace Zaldaro.Tests
         }
 
         [Fact]
-        public void OrderWithoutCustomer_IsReported_AcceptanceStands()
+        public void OrderWithoutCustomer_IsReported_NothingWritten()
         {
             AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=JaldeTor" });
             OrderDTO order = TillOrder(1202);

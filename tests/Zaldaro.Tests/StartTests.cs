@@ -72,8 +72,10 @@ namespace Zaldaro.Tests
             Assert.All(Popups(), p => Assert.Null(Ui.Field(p, "_player")));
             Ui.Run(() => { foreach (var p in Popups()) { p.Close(); } });
             AppSettings.Current.HideAlertPopup = true;
+            int refreshes = _api.Server.Received.Count(r => r.StartsWith("Reservation/Pending"));
             Ui.Run(() => main.CheckPendingNotifications());
-            System.Threading.Thread.Sleep(1500);
+            // The answer's handler refreshes the reservations as it goes; once that request is in, the handler is done.
+            Ui.WaitFor(() => _api.Server.Received.Count(r => r.StartsWith("Reservation/Pending")) > refreshes, "the poll's answer");
             Assert.Empty(Popups());
 
             AppSettings.Current.HideAlertPopup = false;

@@ -109,18 +109,19 @@ namespace Zaldaro.Tests
             return Run(() => MainScreen.Instance);
         }
 
-        public static Form WaitForForm(string name)
+        public static Form WaitForForm(string name, Form[] known = null)
         {
             Form form = null;
-            WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && f.Visible)) != null, name);
+            WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && f.Visible && (known == null || !known.Contains(f)))) != null, name);
             return form;
         }
 
-        /// <summary>Opens a window from MainScreen's tool bar, as the user does.</summary>
+        /// <summary>Opens a window from MainScreen's tool bar, as the user does; not one still closing.</summary>
         public static Form OpenFromMain(MainScreen main, string button, string window)
         {
+            Form[] known = Run(() => Application.OpenForms.Cast<Form>().ToArray());
             Post(() => Find<ToolStrip>(main, "toolStrip").Items[button].PerformClick());
-            return WaitForForm(window);
+            return WaitForForm(window, known);
         }
 
         /// <summary>Closes every window the test left open.</summary>

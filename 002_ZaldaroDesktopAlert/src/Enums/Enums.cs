@@ -4,8 +4,7 @@ namespace Zaldaro.Desktop.Alert.Enums
     {
         PendingOrder = 1,
         PendingReservation = 2,
-        ConnectionError = 3,
-        Error = 4
+        ConnectionError = 3
     }
 
     /// <summary>

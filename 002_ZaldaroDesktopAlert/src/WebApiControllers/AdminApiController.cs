@@ -14,7 +14,7 @@ namespace Zaldaro.Desktop.Alert.WebApiControllers
     /// </summary>
     public abstract class AdminApiController : WebApiController
     {
-        protected readonly AdminClient AdminClient = new AdminClient(new RestClient());
+        protected readonly AdminClient _adminClient = new AdminClient(new RestClient());
 
         protected AdminApiController(IHttpContext context) : base(context)
         {

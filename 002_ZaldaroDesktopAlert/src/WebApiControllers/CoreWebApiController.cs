@@ -23,25 +23,25 @@ namespace Zaldaro.Desktop.Alert.WebApiControllers
         {
             var status = (OrderListStatus)Enum.Parse(typeof(OrderListStatus), Request.QueryString["status"] ?? "Active", true);
             int pageSize = int.Parse(Request.QueryString["pageSize"] ?? "20");
-            return Forward<BaseResponse<System.Collections.Generic.List<OrderListDTO>>>(cb => AdminClient.GetOrderList(SessionService.SessionToken, status, pageSize, cb));
+            return Forward<BaseResponse<System.Collections.Generic.List<OrderListDTO>>>(cb => _adminClient.GetOrderList(SessionService.SessionToken, status, pageSize, cb));
         }
 
         [WebApiHandler(HttpVerbs.Get, "/api/orders/status-count")]
         public Task<bool> GetListStatusCount()
         {
-            return Forward<BaseResponse<OrderListStatusCountDTO>>(cb => AdminClient.GetListStatusCount(SessionService.SessionToken, cb));
+            return Forward<BaseResponse<OrderListStatusCountDTO>>(cb => _adminClient.GetListStatusCount(SessionService.SessionToken, cb));
         }
 
         [WebApiHandler(HttpVerbs.Get, "/api/orders/{id}")]
         public Task<bool> GetOrderDetail(int id)
         {
-            return Forward<BaseResponse<OrderDTO>>(cb => AdminClient.GetOrderDetail(SessionService.SessionToken, id, cb));
+            return Forward<BaseResponse<OrderDTO>>(cb => _adminClient.GetOrderDetail(SessionService.SessionToken, id, cb));
         }
 
         [WebApiHandler(HttpVerbs.Post, "/api/orders/{id}/ready-for-pickup")]
         public Task<bool> ReadyForPickup(int id)
         {
-            return Forward<BaseResponse>(cb => AdminClient.UpdateOrderState(SessionService.SessionToken, id, cb));
+            return Forward<BaseResponse>(cb => _adminClient.UpdateOrderState(SessionService.SessionToken, id, cb));
         }
 
         /// <summary>POST /api/orders/{id}/state/{state} (an OrderState by name or number).</summary>
@@ -49,7 +49,7 @@ namespace Zaldaro.Desktop.Alert.WebApiControllers
         public Task<bool> UpdateOrderState(int id, string state)
         {
             var orderState = (OrderState)Enum.Parse(typeof(OrderState), state, true);
-            return Forward<BaseResponse>(cb => AdminClient.UpdateOrderState(SessionService.SessionToken, id, orderState, cb));
+            return Forward<BaseResponse>(cb => _adminClient.UpdateOrderState(SessionService.SessionToken, id, orderState, cb));
         }
 
         /// <summary>GET /api/orders/{id}/print-output?isHtml=true</summary>
@@ -57,7 +57,7 @@ namespace Zaldaro.Desktop.Alert.WebApiControllers
         public Task<bool> PrintOutput(int id)
         {
             bool isHtml = bool.Parse(Request.QueryString["isHtml"] ?? "true");
-            return Forward<BaseResponse<string>>(cb => AdminClient.PrintOutput(SessionService.SessionToken, id, isHtml, cb));
+            return Forward<BaseResponse<string>>(cb => _adminClient.PrintOutput(SessionService.SessionToken, id, isHtml, cb));
         }
     }
 }

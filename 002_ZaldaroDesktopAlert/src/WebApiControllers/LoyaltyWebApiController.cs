@@ -21,7 +21,7 @@ namespace Zaldaro.Desktop.Alert.WebApiControllers
         [WebApiHandler(HttpVerbs.Get, "/api/loyalty/customers/{code}")]
         public Task<bool> GetCustomer(string code)
         {
-            return Forward<BaseResponse<LoyaltyCustomerResponse>>(cb => AdminClient.GetCustomer(SessionService.SessionToken, code, cb));
+            return Forward<BaseResponse<LoyaltyCustomerResponse>>(cb => _adminClient.GetCustomer(SessionService.SessionToken, code, cb));
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace Zaldaro.Desktop.Alert.WebApiControllers
             decimal? points = string.IsNullOrEmpty(Request.QueryString["points"]) ? (decimal?)null : decimal.Parse(Request.QueryString["points"], System.Globalization.CultureInfo.InvariantCulture);
             bool usePoints = bool.Parse(Request.QueryString["usePoints"] ?? "false");
             LoyaltyCreateOrderDTO order = this.ParseJson<LoyaltyCreateOrderDTO>();
-            return Forward<BaseResponse<LoyaltyCompleteOrderResponse>>(cb => AdminClient.CompleteCheckOut(SessionService.SessionToken, code, pinCode, Request.QueryString["externalID"], usePoints, points, order, cb));
+            return Forward<BaseResponse<LoyaltyCompleteOrderResponse>>(cb => _adminClient.CompleteCheckOut(SessionService.SessionToken, code, pinCode, Request.QueryString["externalID"], usePoints, points, order, cb));
         }
     }
 }
