@@ -72,10 +72,12 @@ namespace Zaldaro.Tests
             Assert.All(Popups(), p => Assert.Null(Ui.Field(p, "_player")));
             Ui.Run(() => { foreach (var p in Popups()) { p.Close(); } });
             AppSettings.Current.HideAlertPopup = true;
-            int refreshes = _api.Server.Received.Count(r => r.StartsWith("Reservation/Pending"));
+            // Read under the stand-in's lock: its threads add requests while the wait reads.
+            int Refreshes() { lock (_api.Server.Data) { return _api.Server.Received.Count(r => r.StartsWith("Reservation/Pending")); } }
+            int refreshes = Refreshes();
             Ui.Run(() => main.CheckPendingNotifications());
             // The answer's handler refreshes the reservations as it goes; once that request is in, the handler is done.
-            Ui.WaitFor(() => _api.Server.Received.Count(r => r.StartsWith("Reservation/Pending")) > refreshes, "the poll's answer");
+            Ui.WaitFor(() => Refreshes() > refreshes, "the poll's answer");
             Assert.Empty(Popups());
 
             AppSettings.Current.HideAlertPopup = false;
