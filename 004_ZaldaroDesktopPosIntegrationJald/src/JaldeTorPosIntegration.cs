@@ -91,9 +91,9 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 }
                     
 
-                // jaldetorCustomerID stays null when order.Customer is null. Reading .Value then
-                // throws, and the catch below returns that as an error result.
-                return _jaldeTorService.CreateOrder(jaldetorCustomerID.Value, order);
+                // jaldetorCustomerID stays null when order.Customer is null: a guest order is
+                // written without a till customer.
+                return _jaldeTorService.CreateOrder(jaldetorCustomerID, order);
             }
             catch (Exception ex)
             {

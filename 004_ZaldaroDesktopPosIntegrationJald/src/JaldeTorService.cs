@@ -188,7 +188,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
             return posCustomerAddress.custAddrId;
         }
 
-        public ResultDTO<int> CreateOrder(int posCustomerID, OrderDTO order)
+        public ResultDTO<int> CreateOrder(int? posCustomerID, OrderDTO order)
         {
             // The next order number is the number on the highest OrderID plus one, or 1 on an
             // empty table. Two writers running at once can read the same value and issue the same

@@ -185,15 +185,15 @@ namespace Zaldaro.Tests
         }
 
         [Fact]
-        public void OrderWithoutCustomer_IsReported_NothingWritten()
+        public void OrderWithoutCustomer_IsWrittenAsAGuestOrder()
         {
             AppSettings.Current.JaldeTorSettings = JsonConvert.SerializeObject(new JaldeTorSettingsDTO { DatabaseConnectionString = "name=JaldeTor" });
             OrderDTO order = TillOrder(1202);
             order.Customer = null;
-            Ui.Run(() => Assert.False(Desktop.Alert.Services.AcceptedOrderService.PassOnAndPrint(order)));
-            Form popup = Ui.WaitForForm("ErrorPopup");
-            Assert.Equal(Lang.Get(LangKey.ERROR_POS_INTEGRATION_CREATE_ORDER), Ui.Run(() => Ui.Find<Label>(popup, "lblMessage").Text));
-            Assert.Equal("", Sql("SELECT OrderID FROM Orders WHERE WebOrderID = 1202;"));
+            Ui.Run(() => Desktop.Alert.Services.AcceptedOrderService.PassOnAndPrint(order));
+            Assert.Equal("1202|58|", Sql("SELECT WebOrderID, OrderNumber, CustomerID FROM Orders WHERE WebOrderID = 1202;"));
+            Assert.Equal("", Sql("SELECT CustomerID FROM Customer;"));
+            Assert.DoesNotContain(Ui.Run(() => Application.OpenForms.Cast<Form>().Select(f => f.Name).ToList()), n => n == "ErrorPopup");
         }
     }
 }
