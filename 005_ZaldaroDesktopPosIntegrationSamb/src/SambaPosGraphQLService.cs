@@ -112,7 +112,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
             {
                 dynamic dt = JsonConvert.DeserializeObject(response.Content);
 
-                string id = dt.data.registerTerminal;
+                string id = dt.data.loadTerminalTicket.id;
 
                 return new ResultDTO<string>()
                 {
@@ -372,7 +372,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
             };
             request.AddJsonBody(body);
             IRestResponse<SambaResponseDTO<SambaPosGetEntitiesDTO>> response = _restClient.Execute<SambaResponseDTO<SambaPosGetEntitiesDTO>>(request);
-            if (response.StatusCode == HttpStatusCode.OK)
+            if (response.StatusCode == HttpStatusCode.OK && response.Data?.data?.getEntities != null)
             {
                 var entity = response.Data.data.getEntities.Count(x => x.name == entityName) >= 1 ? response.Data.data.getEntities.First(x => x.name == entityName) : null;
 
@@ -424,10 +424,13 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
 
         public ResultDTO<string> UpdateCustomerAddress(string entityType, CustomerDTO customer, Dictionary<string, string> customerAddressDict, string ID)
         {
+            // The mutation takes one name and value, so each entry is a field of its own, under
+            // its own alias.
             StringBuilder sb = new StringBuilder();
+            int field = 0;
             foreach (KeyValuePair<string, string> entry in customerAddressDict)
             {
-                sb.Append($"name:\"{StringNormalize(entry.Key)}\", value:\"{StringNormalize(entry.Value)}\",");
+                sb.Append($"f{field++}:updateEntityCustomData(entityTypeName:\"{StringNormalize(entityType)}\",entityName:\"{StringNormalize(ID)}\",name:\"{StringNormalize(entry.Key)}\", value:\"{StringNormalize(entry.Value)}\"){{id}} ");
             }
             RestRequest request = new RestRequest(Method.POST);
             request.AddHeader("Authorization", $"Bearer {this._accessToken}");
@@ -435,7 +438,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
             request.RequestFormat = DataFormat.None;
             var body = new Dictionary<string, string>()
             {
-                { "query", $"mutation m {{updateEntityCustomData(entityTypeName:\"{StringNormalize(entityType)}\",entityName:\"{StringNormalize(ID)}\",{sb.ToString()}){{id}}}}" }
+                { "query", $"mutation m {{{sb.ToString()}}}" }
             };
             request.AddJsonBody(body);
             var result = _restClient.Execute(request);
@@ -557,7 +560,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
             };
             request.AddJsonBody(body);
             IRestResponse<SambaResponseDTO<SambaPosGetEntitiesDTO>> response = _restClient.Execute<SambaResponseDTO<SambaPosGetEntitiesDTO>>(request);
-            if (response.StatusCode == HttpStatusCode.OK)
+            if (response.StatusCode == HttpStatusCode.OK && response.Data?.data?.getEntities != null)
             {
                 return new ResultDTO<List<SambaPosGetEntityDTO>>() { Data = response.Data.data.getEntities.Count > 0 ? response.Data.data.getEntities : null };
             }

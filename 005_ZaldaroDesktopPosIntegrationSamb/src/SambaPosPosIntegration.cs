@@ -932,8 +932,9 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
 
             // Settings map each address part to a field name. Parts mapped to the same field are
             // joined with ", " in the order Street1…PostalCode. For example, Street1 and Street2
-            // both mapped to "Address" give "Main St 1, Flat 2".
-            foreach (string sambaPosField in zaldaroFields.Values.Distinct().ToList())
+            // both mapped to "Address" give "Main St 1, Flat 2". A part mapped to no field is left
+            // out.
+            foreach (string sambaPosField in zaldaroFields.Values.Where(x => !string.IsNullOrEmpty(x)).Distinct().ToList())
             {
                 sambaPosCustomerAddress.Add(sambaPosField, zaldaroFields
                     .Where(x => x.Value == sambaPosField)

@@ -1,8 +1,11 @@
 // STAND-IN: SambaPOS, the point-of-sale program (a host, which cannot be had here). A plain server
 // on localhost answering POST /Token (password grant) and POST /api/graphql for exactly the
-// operations SambaPosGraphQLService sends, reading each query's operation and arguments. Terminals,
+// operations SambaPosGraphQLService sends, reading each query's operations and arguments. Terminals,
 // tickets and entities live in memory; users, global settings, the menu, the order tag groups and
-// the tables come from SambaPosData.json, which holds no UserName setting. Not SambaPOS.
+// the tables come from SambaPosData.json, which holds no UserName setting. As GraphQL does, a query
+// it cannot read (or that repeats an argument) is refused whole, while an operation naming a
+// terminal or entity type it does not hold answers status OK with that field null and the error
+// listed. Not SambaPOS.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -88,7 +91,7 @@ namespace Zaldaro.Stubs.SambaPos
                     {
                         string query = (string)JObject.Parse(body)["query"];
                         Received.Add(query);
-                        answer = new JObject { ["data"] = Graphql(query) }.ToString(Formatting.None);
+                        answer = Graphql(query).ToString(Formatting.None);
                     }
                 }
             }
@@ -122,9 +125,27 @@ namespace Zaldaro.Stubs.SambaPos
 
         SambaPosTicket Terminal(GraphqlCall call) => _terminals[call.String("terminalId")];
 
+        /// <summary>Runs each field of the query in turn; the answer holds data and any errors.</summary>
         JObject Graphql(string query)
         {
-            var call = GraphqlCall.Parse(query);
+            var data = new JObject();
+            var errors = new JArray();
+            foreach (GraphqlCall call in GraphqlCall.Parse(query))
+            {
+                try { data[call.Alias ?? call.Operation] = Run(call); }
+                catch (KeyNotFoundException ex)
+                {
+                    data[call.Alias ?? call.Operation] = null;
+                    errors.Add(new JObject { ["message"] = ex.Message });
+                }
+            }
+            var answer = new JObject { ["data"] = data };
+            if (errors.Count > 0) { answer["errors"] = errors; }
+            return answer;
+        }
+
+        JToken Run(GraphqlCall call)
+        {
             JToken result;
             switch (call.Operation)
             {
@@ -220,14 +241,9 @@ namespace Zaldaro.Stubs.SambaPos
                 case "updateEntityCustomData":
                     {
                         JObject entity = Entities(call.String("entityTypeName")).Cast<JObject>().Single(e => (string)e["name"] == call.String("entityName"));
-                        var names = call.All("name");
-                        var values = call.All("value");
-                        for (int i = 0; i < names.Count; i++)
-                        {
-                            JArray customData = (JArray)entity["customData"];
-                            customData.Where(d => (string)d["name"] == (string)names[i]).ToList().ForEach(d => d.Remove());
-                            customData.Add(new JObject { ["name"] = names[i], ["value"] = values[i] });
-                        }
+                        JArray customData = (JArray)entity["customData"];
+                        customData.Where(d => (string)d["name"] == call.String("name")).ToList().ForEach(d => d.Remove());
+                        customData.Add(new JObject { ["name"] = call.String("name"), ["value"] = call.String("value") });
                         result = new JObject { ["id"] = entity["id"] };
                         break;
                     }
@@ -246,50 +262,64 @@ namespace Zaldaro.Stubs.SambaPos
                 default:
                     throw new InvalidOperationException("Unknown operation " + call.Operation);
             }
-            return new JObject { [call.Operation] = result };
+            return result;
         }
 
-        JArray Entities(string type)
-        {
-            var entities = (JObject)Data["entities"];
-            if (entities[type] == null) { entities[type] = new JArray(); }
-            return (JArray)entities[type];
-        }
+        JArray Entities(string type) => (JArray)Data["entities"][type] ?? throw new KeyNotFoundException($"Entity type '{type}' not found.");
     }
 
     /// <summary>
-    /// The one operation of a query and its arguments, in the small part of GraphQL's syntax the
-    /// queries use: strings, numbers, booleans, names, lists and objects.
+    /// One field of a query: its alias, operation and arguments, in the small part of GraphQL's
+    /// syntax the queries use: strings, numbers, booleans, names, lists and objects.
     /// </summary>
     public class GraphqlCall
     {
+        public string Alias;
         public string Operation;
         public List<KeyValuePair<string, JToken>> Arguments = new List<KeyValuePair<string, JToken>>();
         string _text;
         int _at;
 
-        public static GraphqlCall Parse(string query)
+        /// <summary>The query's top-level fields, in order.</summary>
+        public static List<GraphqlCall> Parse(string query)
         {
-            var call = new GraphqlCall { _text = query };
-            call._at = query.IndexOf('{') + 1;
-            call.Operation = call.Name();
-            call.Skip();
-            if (call.Peek() == '(')
+            var calls = new List<GraphqlCall>();
+            var call = new GraphqlCall { _text = query, _at = query.IndexOf('{') + 1 };
+            while (call.Skip() != '}' && call.Peek() != '\0')
             {
-                call._at++;
-                while (call.Skip() != ')')
+                call = new GraphqlCall { _text = query, _at = call._at };
+                call.Operation = call.Name();
+                if (call.Skip() == ':')
                 {
-                    string key = call.Name();
-                    call.Expect(':');
-                    call.Arguments.Add(new KeyValuePair<string, JToken>(key, call.ParseValue()));
+                    call._at++;
+                    call.Alias = call.Operation;
+                    call.Operation = call.Name();
                 }
+                if (call.Skip() == '(')
+                {
+                    call._at++;
+                    while (call.Skip() != ')')
+                    {
+                        string key = call.Name();
+                        if (call.Value(key) != null) { throw new FormatException($"There can be only one argument named \"{key}\"."); }
+                        call.Expect(':');
+                        call.Arguments.Add(new KeyValuePair<string, JToken>(key, call.ParseValue()));
+                    }
+                    call._at++;
+                }
+                // The selection set is passed over: the answer holds the whole result.
+                if (call.Skip() == '{')
+                {
+                    int depth = 0;
+                    do { depth += call._text[call._at] == '{' ? 1 : call._text[call._at] == '}' ? -1 : 0; call._at++; } while (depth > 0);
+                }
+                calls.Add(call);
             }
-            return call;
+            return calls;
         }
 
         public JToken Value(string name) => Arguments.FirstOrDefault(a => a.Key == name).Value;
         public string String(string name) => (string)Value(name);
-        public List<JToken> All(string name) => Arguments.Where(a => a.Key == name).Select(a => a.Value).ToList();
 
         char Peek() => _at < _text.Length ? _text[_at] : '\0';
 

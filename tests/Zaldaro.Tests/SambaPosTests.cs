@@ -188,5 +188,27 @@ namespace Zaldaro.Tests
             Assert.Empty(LastTicket.Payments);
             Assert.True(LastTicket.Closed);
         }
+
+        [Fact]
+        public void CustomerAddress_UnmappedPartLeftOut_KnownCustomerUpdated_UnknownEntityTypeReported()
+        {
+            OrderDTO order = JsonConvert.DeserializeObject<OrderDTO>(JsonConvert.SerializeObject(_api.Server.Data.Orders.Single(o => o.ID == 1001)));
+            var settings = Settings();
+            settings.AddressStreet3 = null;
+            var pos = new SambaPosPosIntegration(Program.AppDataFolder, settings);
+            Assert.Equal(0, pos.CreateOrder(order).ErrorCode);
+            order.CustomerAddress.Street1 = "1 New Road";
+            ResultDTO result = pos.CreateOrder(order);
+            Assert.True(result.ErrorCode == 0, result.Message);
+            JArray customData = (JArray)_pos.Data["entities"]["Customers"].Single()["customData"];
+            Assert.StartsWith("1 New Road, ", (string)customData.Single(d => (string)d["name"] == "Address")["value"]);
+            Assert.Contains("BS1 4DJ", (string)customData.Single(d => (string)d["name"] == "Postcode")["value"]);
+
+            settings.CutomersEntityType = "Customer";
+            settings.TablesEntityType = "Table";
+            pos = new SambaPosPosIntegration(Program.AppDataFolder, settings);
+            Assert.Contains("Entity type 'Customer' not found.", pos.CreateOrder(order).Message);
+            Assert.Contains("Entity type 'Table' not found.", pos.GetTables().Message);
+        }
     }
 }
