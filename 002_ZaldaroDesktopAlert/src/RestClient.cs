@@ -37,6 +37,7 @@ namespace Zaldaro.Desktop.Alert
 
             return restClient.ExecuteAsync(restRequest, (response, handle) =>
             {
+                bool answered = false;
                 try
                 {
                     Api.RestResponse<T> result = new Api.RestResponse<T>();
@@ -53,14 +54,15 @@ namespace Zaldaro.Desktop.Alert
                         Program.Log.Error("RestClient.ExecuteAsync", new Exception(response.Content));
                         result.ResponseStatus = RestResponseStatus.Error;
                     }
+                    answered = true;
                     callback(result);
                 }
                 catch (Exception ex)
                 {
-                    // Exceptions thrown by the callback also land here, so the callback then runs
-                    // a second time with Error.
+                    // An exception thrown by the callback itself is only logged: the callback has
+                    // had its answer and is not run a second time.
                     Program.Log.Error("RestClient.ExecuteAsync", ex);
-                    callback(new Api.RestResponse<T>() { ResponseStatus = RestResponseStatus.Error });
+                    if (!answered) { callback(new Api.RestResponse<T>() { ResponseStatus = RestResponseStatus.Error }); }
                 }
             });
         }

@@ -400,15 +400,19 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         private void btnPosSettings_Click(object sender, EventArgs e)
         {
-            Form screen = AppSettings.Current.PosIntegrationType == (int)PosIntegrationType.JaldeTor ? (Form)new JaldeTorPosIntegrationSettingsScreen() : new SambaPosPosIntegrationSettingsScreen();
-            screen.ShowDialog(this);
+            using (Form screen = AppSettings.Current.PosIntegrationType == (int)PosIntegrationType.JaldeTor ? (Form)new JaldeTorPosIntegrationSettingsScreen() : new SambaPosPosIntegrationSettingsScreen())
+            {
+                screen.ShowDialog(this);
+            }
             ShowPosIntegration();
         }
 
         private void btnPosSync_Click(object sender, EventArgs e)
         {
-            Form screen = AppSettings.Current.PosIntegrationType == (int)PosIntegrationType.JaldeTor ? (Form)new JaldeTorPosIntegrationSync() : new SambaPosPosIntegrationSync();
-            screen.ShowDialog(this);
+            using (Form screen = AppSettings.Current.PosIntegrationType == (int)PosIntegrationType.JaldeTor ? (Form)new JaldeTorPosIntegrationSync() : new SambaPosPosIntegrationSync())
+            {
+                screen.ShowDialog(this);
+            }
         }
 
         private void ShowRestaurant()

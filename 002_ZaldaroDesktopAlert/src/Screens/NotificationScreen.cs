@@ -21,6 +21,7 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         private NotificationType _notificationType;
         private SoundPlayer _player = null;
+        private System.IO.Stream _animationStream;
         private System.ComponentModel.IContainer components;
         private PictureBox pboxAnimation;
         private Label lblMessage;
@@ -74,10 +75,11 @@ namespace Zaldaro.Desktop.Alert.Screens
                 lblMessage.Text = Lang.Get(LangKey.ERROR);
                 file = thisExe.GetManifestResourceStream("Zaldaro.Desktop.Alert.Resources.ConnectionError.gif");
             }
-            // The stream is left open because the image reads its GIF frames from it while
-            // animating.
+            // The stream stays open until the popup is disposed because the image reads its GIF
+            // frames from it while animating.
             Image gifImage = Image.FromStream(file);
             pboxAnimation.Image = gifImage;
+            _animationStream = file;
 
             if (!AppSettings.Current.AlertMute)
             {
@@ -143,7 +145,15 @@ namespace Zaldaro.Desktop.Alert.Screens
             {
                 components.Dispose();
             }
+            Image gifImage = pboxAnimation.Image;
             base.Dispose(disposing);
+            // The picture box has stopped animating the GIF, so the GIF and its stream can go.
+            if (disposing)
+            {
+                gifImage?.Dispose();
+                _animationStream?.Dispose();
+                _player?.Dispose();
+            }
         }
 
         private void InitializeComponent()

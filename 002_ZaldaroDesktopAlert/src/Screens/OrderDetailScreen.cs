@@ -396,9 +396,9 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
 
             // Mono's grid also asks for cells not yet bound, with no value.
-            if ((e.ColumnIndex == 3 || e.ColumnIndex == 4) && e.Value != null)
+            if ((e.ColumnIndex == 3 || e.ColumnIndex == 4 || e.ColumnIndex == 5) && e.Value != null)
             {
-                // Columns 3 and 4 follow the AddRange order, SubTotal then Discount. The cast
+                // Columns 3 to 5 follow the AddRange order, SubTotal, Discount then Total. The cast
                 // assumes the bound value is a decimal and throws if it is anything else.
                 e.Value = CurrencyHelper.GetFormatted((decimal)e.Value, false);
                 e.FormattingApplied = true;

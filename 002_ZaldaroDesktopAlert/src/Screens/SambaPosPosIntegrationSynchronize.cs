@@ -193,6 +193,10 @@ namespace Zaldaro.Desktop.Alert.Screens
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _loadingScreen.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -520,6 +524,10 @@ namespace Zaldaro.Desktop.Alert.Screens
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _loadingScreen.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -178,7 +178,7 @@ namespace Zaldaro.Desktop.Alert.Screens
         /// <summary>
         /// Each invalid number shows a warning and returns before Save, so the window stays open
         /// for correction. Values already assigned to AppSettings.Current before the failed check
-        /// remain in memory.
+        /// are dropped by reading the saved settings again.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -203,6 +203,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                 }
                 else
                 {
+                    AppSettings.Reload();
                     MessageBox.Show(Lang.Get(LangKey.INVALID_PARAMETER), Lang.Get(LangKey.WARNING), MessageBoxButtons.OK);
                     return;
                 }
@@ -221,6 +222,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
             else
             {
+                AppSettings.Reload();
                 MessageBox.Show(Lang.Get(LangKey.INVALID_PARAMETER), Lang.Get(LangKey.WARNING), MessageBoxButtons.OK);
                 return;
             }
@@ -237,6 +239,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
             else
             {
+                AppSettings.Reload();
                 MessageBox.Show(Lang.Get(LangKey.INVALID_PARAMETER), Lang.Get(LangKey.WARNING), MessageBoxButtons.OK);
                 return;
             }
@@ -357,14 +360,18 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         private void btnEditOrderTamplate_Click(object sender, EventArgs e)
         {
-            var editHtmlTemplateScreen = new EditHtmlTemplateScreen(TemplateType.Order);
-            editHtmlTemplateScreen.ShowDialog();
+            using (var editHtmlTemplateScreen = new EditHtmlTemplateScreen(TemplateType.Order))
+            {
+                editHtmlTemplateScreen.ShowDialog();
+            }
         }
 
         private void btnEditReservationTemplate_Click_1(object sender, EventArgs e)
         {
-            var editHtmlTemplateScreen = new EditHtmlTemplateScreen(TemplateType.Reservation);
-            editHtmlTemplateScreen.ShowDialog();
+            using (var editHtmlTemplateScreen = new EditHtmlTemplateScreen(TemplateType.Reservation))
+            {
+                editHtmlTemplateScreen.ShowDialog();
+            }
         }
 
         #region Form Designer

@@ -25,9 +25,9 @@ namespace Zaldaro.Desktop.Alert.Services
 
         public void Start()
         {
+            _webServerCancellationTokenSource = new CancellationTokenSource();
             _webServerThread = new Thread(() => 
 			{
-				_webServerCancellationTokenSource = new CancellationTokenSource();
                 // RunAsync runs on this dedicated thread, and Wait keeps the thread alive until
                 // the token is cancelled or the server task ends.
                 _webServerTask = _webServer.RunAsync(_webServerCancellationTokenSource.Token);
@@ -41,8 +41,7 @@ namespace Zaldaro.Desktop.Alert.Services
 
         public void Stop()
         {
-            // Stop must follow Start: the token source is only created inside the thread started
-            // there.
+            // Stop must follow Start, which creates the token source before it starts the thread.
             _webServerCancellationTokenSource.Cancel();
             
              // Abort ends the thread even if Wait has not returned after cancellation.
