@@ -12,14 +12,14 @@ trap 'kill "${pids[@]}" 2>/dev/null' EXIT
 mono stubs/AdminApi/bin/Debug/net48/Zaldaro.Stubs.AdminApi.exe http://127.0.0.1:5080/admin_v1/ & pids+=($!)
 mono stubs/SambaPos/bin/Debug/net48/Zaldaro.Stubs.SambaPos.exe & pids+=($!)
 # Point AdminClient at the stand-in through the program's config.
-config=002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe.config
+config=Zaldaro.Desktop.Alert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe.config
 grep -q 'key="AdminApiBaseUrl"' "$config" || sed -i 's#<appSettings>#<appSettings>\n    <add key="AdminApiBaseUrl" value="http://127.0.0.1:5080/admin_v1/" />#' "$config"
 # The JaldeTor till's database stand-in beside the program (connection string name=JaldeTor).
-db=002_ZaldaroDesktopAlert/bin/Debug/net48/JaldeTor.db
+db=Zaldaro.Desktop.Alert/bin/Debug/net48/JaldeTor.db
 [ -e "$db" ] || sqlite3 "$db" < stubs/JaldeTorDb/JaldeTor.sql
 sleep 1
 if [ -n "${DISPLAY:-}" ]; then
-  mono 002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe
+  mono Zaldaro.Desktop.Alert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe
 else
-  xvfb-run -a -s "-screen 0 1280x1024x24" mono 002_ZaldaroDesktopAlert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono Zaldaro.Desktop.Alert/bin/Debug/net48/Zaldaro.Desktop.Alert.exe
 fi
