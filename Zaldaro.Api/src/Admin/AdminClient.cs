@@ -229,22 +229,22 @@ namespace Zaldaro.Api.Admin
             _restClient.ExecuteAsync(request,callback);
         }
 
-        public void GetCustomer(string sessionToken,string cutomerCode,Action<RestResponse<BaseResponse<LoyaltyCustomerResponse>>> callback)
+        public void GetCustomer(string sessionToken,string customerCode,Action<RestResponse<BaseResponse<LoyaltyCustomerResponse>>> callback)
         {
             var request = new RestRequest("Loyalty/GetCustomer", HttpMethod.GET);
             request.AddParameter("sessionToken", sessionToken);
-            request.AddParameter("customerCode",cutomerCode);
+            request.AddParameter("customerCode",customerCode);
             _restClient.ExecuteAsync(request, callback);
         }
 
         /// <summary>
         /// pinCode and points are always added, even when null; only order is left out when null.
         /// </summary>
-        public void CompleteCheckOut(string sessionToken, string cutomerCode, decimal? pinCode,string externalID, bool usePoints,decimal? points, LoyaltyCreateOrderDTO order, Action<RestResponse<BaseResponse<LoyaltyCompleteOrderResponse>>> callback)
+        public void CompleteCheckOut(string sessionToken, string customerCode, decimal? pinCode,string externalID, bool usePoints,decimal? points, LoyaltyCreateOrderDTO order, Action<RestResponse<BaseResponse<LoyaltyCompleteOrderResponse>>> callback)
         {
             var request = new RestRequest("Loyalty/CompleteCheckout", HttpMethod.POST);
             request.AddParameter("sessionToken", sessionToken);
-            request.AddParameter("customerCode", cutomerCode);
+            request.AddParameter("customerCode", customerCode);
             request.AddParameter("pinCode", pinCode);
             request.AddParameter("externalID",externalID);
             request.AddParameter("usePoints", usePoints);

@@ -16,7 +16,7 @@ namespace Zaldaro.Api.Admin.DTO
         /// <summary>
         /// The ushort error code is widened to int for the base class, so it always fits.
         /// </summary>
-        public LoginResponse(ushort errorCode, string message=null):base((int)errorCode,message)
+        public LoginResponse(ushort errorCode, string message=null):base(errorCode,message)
         { }
     }
 

@@ -13,6 +13,6 @@ namespace Zaldaro.Api.Admin.DTO
         public bool IsVisible { get; set; }
         public int SortOrder { get; set; }
         public int Status { get; set; }
-        public List<Zaldaro.Api.Admin.DTO.MenuOptionRelationDTO> Options { get; set; }
+        public List<MenuOptionRelationDTO> Options { get; set; }
     }
 }

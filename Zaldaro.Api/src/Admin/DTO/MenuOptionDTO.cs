@@ -14,7 +14,7 @@ namespace Zaldaro.Api.Admin.DTO
         public bool IsMultiSelect { get; set; }
         public int MinSelected { get; set; }
         public int MaxSelected { get; set; }
-        public List<Zaldaro.Api.Admin.DTO.MenuOptionValueDTO> Values { get; set; }
+        public List<MenuOptionValueDTO> Values { get; set; }
         public int Status { get; set; }
     }
 }
