@@ -225,7 +225,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                     };
                     // These prices replace the base price of the matching value, but only for this
                     // size's copy of the option.
-                    var customizationPrices = posMenu.CustomizationPrices.Where(x => x.CustomizationTypeID == customCategoryTbl.CatType && customizationIDList.Contains(x.CustomizationID) && x.SizeID == posSize.SizeID).Select(x => x).ToList();
+                    var customizationPrices = posMenu.CustomizationPrices.Where(x => x.CustomizationTypeID == customCategoryTbl.CatType && customizationIDList.Contains(x.CustomizationID) && x.SizeID == posSize.SizeID).ToList();
                     foreach (var customizationPrice in customizationPrices)
                     {
                         string customizationTypeString = string.Empty;
@@ -280,7 +280,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
 
                 if (product.HasOptions)
                 {
-                    foreach (var posOption in posMenu.ProductOptions.Where(x => x.ProductID == product.ProductID).Select(x => x).ToList())
+                    foreach (var posOption in posMenu.ProductOptions.Where(x => x.ProductID == product.ProductID).ToList())
                     {
                         // Single() throws when the option's size has no row, or more than one row,
                         // in the product sizes.
@@ -298,7 +298,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                     }
                 }
 
-                var posProductCustomizationMasters = posMenu.ProductCustomizationMasters.Where(x => x.ProductID == product.ProductID).Select(x => x).ToList();
+                var posProductCustomizationMasters = posMenu.ProductCustomizationMasters.Where(x => x.ProductID == product.ProductID).ToList();
                 foreach (var posProductCustomizationMaster in posProductCustomizationMasters)
                 {
                     var posCustomCategoryTbl = posMenu.CustomCategoryTbls.Where(x => x.CatID == posProductCustomizationMaster.CustomCategoryID).Single();
@@ -307,7 +307,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                     // Finds the base option and any per-size copies of it, matching the
                     // "{CatID}_{SizeID}" pattern. The "_" suffix stops category 1 from also
                     // matching category 12.
-                    var assignedOptions = restaJetMenu.Options.Where(x => x.ExternalID == optionExternalID || x.ExternalID.StartsWith(optionExternalID + "_")).Select(x => x).ToList();
+                    var assignedOptions = restaJetMenu.Options.Where(x => x.ExternalID == optionExternalID || x.ExternalID.StartsWith(optionExternalID + "_")).ToList();
                     // A product with no sizes, or an option with no per-size copies, gets a single
                     // relation to the base option at product level. Otherwise each size gets its
                     // own relation.

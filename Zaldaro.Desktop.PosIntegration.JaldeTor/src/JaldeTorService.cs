@@ -22,7 +22,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
             {
                 // An empty CompanySetUp table counts as a failed connection, as well as any
                 // exception while querying.
-                return _jaldeTorEntities.CompanySetUp.Select(c => c).Any() ? new ResultDTO() : new ResultDTO<bool>(){ ErrorCode = 1, Message = "Company not found!" };
+                return _jaldeTorEntities.CompanySetUp.Any() ? new ResultDTO() : new ResultDTO<bool>(){ ErrorCode = 1, Message = "Company not found!" };
             }
             catch (Exception e)
             {
@@ -43,7 +43,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 ProductID = p.ProductID ?? 0,
                 CustomType = (JaldeTorCategoryType)p.CustomType,
                 CustomCategoryID = p.CustomCategoryID ?? 0,
-                DefaultFreeCount = (int)(p.DefaultFreeCount ?? 0),
+                DefaultFreeCount = p.DefaultFreeCount ?? 0,
                 IsDefault = p.IsDefault ?? false,
                 IsDefaultDisplay = p.IsDefaultDisplay
             }).ToList();
@@ -124,7 +124,7 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 MealDealType = (JaldeTorMealDealType)(x.MealDealType ?? 1)
             }).ToList();
 
-            var result = new ResultDTO<JaldeTorMenuDTO>
+            return new ResultDTO<JaldeTorMenuDTO>
             {
                 Data = new JaldeTorMenuDTO()
                 {
@@ -143,8 +143,6 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                     MealDealDetails = mealDealDetails
                 }
             };
-
-            return result;
         }
 
         public Customer GetCustomer(string email)
@@ -193,12 +191,12 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
             // The next order number is the number on the highest OrderID plus one, or 1 on an
             // empty table. Two writers running at once can read the same value and issue the same
             // number.
-            var posOrder = _jaldeTorEntities.Orders.OrderByDescending(o => o.OrderID).Select(o => o.OrderNumber).FirstOrDefault() ?? 0;
-            posOrder++; 
+            var posOrderNumber = _jaldeTorEntities.Orders.OrderByDescending(o => o.OrderID).Select(o => o.OrderNumber).FirstOrDefault() ?? 0;
+            posOrderNumber++;
 
             // Takes the newest open work period that is not deleted; with none open the number
             // falls back to 0.
-            var posWorkPeriod = _jaldeTorEntities.WorkPeriod.OrderByDescending(w => w.WorkPeriodID).Where(w => w.IsOpened == true && w.IsDeleted == false).Select(w => w.WorkPeriodNumber).FirstOrDefault();
+            var posWorkPeriodNumber = _jaldeTorEntities.WorkPeriod.OrderByDescending(w => w.WorkPeriodID).Where(w => w.IsOpened == true && w.IsDeleted == false).Select(w => w.WorkPeriodNumber).FirstOrDefault();
             
             var posNewOrder = new Orders()
             {
@@ -224,8 +222,8 @@ namespace Zaldaro.Desktop.PosIntegration.JaldeTor
                 OrderInstruction = order.Note,
                 Surcharge = order.ServiceCharge,
                 IsSurchargeAdded = order.ServiceCharge > 0,
-                OrderNumber = posOrder,
-                WorkPeriodNumber = posWorkPeriod,
+                OrderNumber = posOrderNumber,
+                WorkPeriodNumber = posWorkPeriodNumber,
                 ChangeAmount = 0,
                 CustomerPaid = (order.PaymentMethod?.PaymentMethodType != PaymentMethodType.CreditCard && order.PaymentMethod?.PaymentMethodType != PaymentMethodType.TrueLayerPaymentDevice) ? order.Total : 0,
                 VoucherAmt = 0,
