@@ -141,9 +141,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
             IRestResponse<SambaResponseDTO<SambaPosGetTicketDTO>> response = _restClient.Execute<SambaResponseDTO<SambaPosGetTicketDTO>>(request);
             if (response.StatusCode == HttpStatusCode.OK && response.Data != null && response.Data.data != null)
             {
-                var entityDTO = response.Data.data.getTicket;
-
-                return new ResultDTO<SambaPosTicketDTO>() { Data = entityDTO };
+                return new ResultDTO<SambaPosTicketDTO>() { Data = response.Data.data.getTicket };
             }
 
             return new ResultDTO<SambaPosTicketDTO>() { ErrorCode = 1, Message = response.ErrorException?.Message };
@@ -490,9 +488,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
             IRestResponse<SambaResponseDTO<SambaPosGetTagGroupsDTO>> response = _restClient.Execute<SambaResponseDTO<SambaPosGetTagGroupsDTO>>(request);
             if (response.StatusCode == HttpStatusCode.OK && response.Data != null && response.Data.data != null)
             {
-                var entityDTO = response.Data.data.getOrderTagGroups;
-
-                return new ResultDTO<List<SambaPosOrderTagGroupDTO>>() { Data = entityDTO };
+                return new ResultDTO<List<SambaPosOrderTagGroupDTO>>() { Data = response.Data.data.getOrderTagGroups };
             }
 
             return new ResultDTO<List<SambaPosOrderTagGroupDTO>>() { ErrorCode = 1, Message = response.ErrorException?.Message };
@@ -516,9 +512,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
             IRestResponse<SambaResponseDTO<SambaPosGetTagGroupsDTO>> response = _restClient.Execute<SambaResponseDTO<SambaPosGetTagGroupsDTO>>(request);
             if (response.StatusCode == HttpStatusCode.OK && response.Data != null && response.Data.data != null)
             {
-                var entityDTO = response.Data.data.getOrderTagGroups;
-
-                return new ResultDTO<List<SambaPosOrderTagGroupDTO>>() { Data = entityDTO };
+                return new ResultDTO<List<SambaPosOrderTagGroupDTO>>() { Data = response.Data.data.getOrderTagGroups };
             }
 
             return new ResultDTO<List<SambaPosOrderTagGroupDTO>>() { ErrorCode = 1, Message = response?.Content };

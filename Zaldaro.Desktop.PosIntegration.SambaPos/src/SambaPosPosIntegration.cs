@@ -543,7 +543,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                             };
                         }
 
-                        string orderItemID = orderItemIDResultDTO.Data ?? null;
+                        string orderItemID = orderItemIDResultDTO.Data;
 
                         if (string.IsNullOrEmpty(orderItemID))
                         {
@@ -590,7 +590,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                         // outer catch turns into an error result.
                         decimal menuItemPrice = orderItem.Total / orderItem.Quantity - orderTotalPrice;
 
-                        dynamic updateOrderResultDTO = _sambaPosGraphQLService.UpdateOrderOfTerminalTicket(
+                        ResultDTO<string> updateOrderResultDTO = _sambaPosGraphQLService.UpdateOrderOfTerminalTicket(
                             terminalID,
                             orderItemID,
                             menuItemPrice,
@@ -631,18 +631,18 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                         // unpaid.
                         switch (order.PaymentMethod.ID)
                         {
-                            case 206: // iDeal
+                            case (int)PaymentMethodEnum.MollieIdeal:
                                 otherPaymentMethodName = _settings.PaymentMethodiDeal;
                                 break;
-                            case 204:
-                            case 210:
+                            case (int)PaymentMethodEnum.Stripe:
+                            case (int)PaymentMethodEnum.StripeElements:
                                 otherPaymentMethodName = _settings.PaymentMethodStripe;
                                 break;
-                            case 203: // PayPal
-                            case 211:
+                            case (int)PaymentMethodEnum.PayPal:
+                            case (int)PaymentMethodEnum.PayPalRest:
                                 otherPaymentMethodName = _settings.PaymentMethodPaypal;
                                 break;
-                            case 207: // Moka
+                            case (int)PaymentMethodEnum.Moka:
                                 otherPaymentMethodName = _settings.PaymentMethodMoka;
                                 break;
                         }
@@ -670,14 +670,14 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
 
                 // Closing happens only after all items, adjustments and payment have been added.
                 // Any earlier failure returns before this point.
-                ResultDTO loseTerminalTicketResultDTO = _sambaPosGraphQLService.CloseTerminalTicket(terminalID);
+                ResultDTO closeTerminalTicketResultDTO = _sambaPosGraphQLService.CloseTerminalTicket(terminalID);
 
-                if (loseTerminalTicketResultDTO.ErrorCode != 0)
+                if (closeTerminalTicketResultDTO.ErrorCode != 0)
                 {
                     return new ResultDTO
                     {
                         ErrorCode = 1,
-                        Message = loseTerminalTicketResultDTO.Message
+                        Message = closeTerminalTicketResultDTO.Message
                     };
                 }
 
@@ -723,8 +723,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
 
                 if (getTablesResultDTO.ErrorCode == 0)
                 {
-                    List<RestaurantTableDTO> tables = new List<RestaurantTableDTO>();
-                    tables = getTablesResultDTO.Data.Select(x => 
+                    List<RestaurantTableDTO> tables = getTablesResultDTO.Data.Select(x => 
                         new RestaurantTableDTO {
                             ExternalID = x.id,
                             Name = x.name,
@@ -792,14 +791,14 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                 Name = x.name,
                 MinSelected = x.min,
                 MaxSelected = x.max,
-                IsMultiSelect = ((x.min == 0 && x.max == 0) || x.max > 1) ? true : false,
-                Status = 1,
+                IsMultiSelect = (x.min == 0 && x.max == 0) || x.max > 1,
+                Status = (byte)Status.Active,
                 Values = x.tags.Select(v => new MenuOptionValueDTO
                 {
                     ExternalID = v.id.ToString(),
                     Name = v.name,
                     Price = v.price,
-                    Status = 1
+                    Status = (byte)Status.Active
                 }).ToList()
             }).ToList();
 
@@ -817,7 +816,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                     Options = new List<MenuOptionRelationDTO>(),
                     IsVisible = true,
                     SortOrder = i,
-                    Status = 1
+                    Status = (byte)Status.Active
                 });
             }
 
@@ -842,7 +841,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                         ShortDescription = menuItem.product.tags.SingleOrDefault(x => x.name == "Description")?.value,
                         Sizes = new List<MenuProductSizeDTO>(),
                         SortOrder = i,
-                        Status = 1//Active
+                        Status = (byte)Status.Active
                     };
 
                     if (menuItem.product.tagGroups != null)
@@ -858,7 +857,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                                 OptionExternalID = option.ExternalID,
                                 Name = option.Name,
                                 SortOrder = t,
-                                Status = 1
+                                Status = (byte)Status.Active
                             });
                         }
                     }
@@ -875,8 +874,8 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                                 Options = new List<MenuOptionRelationDTO>(),
                                 SortOrder = s,
                                 Price = menuItem.product.portions[s].price,
-                                IsDefault = menuItem.product.portions.Count == 1 ? true : false,
-                                Status = 1//Active
+                                IsDefault = menuItem.product.portions.Count == 1,
+                                Status = (byte)Status.Active
                             };
 
                             if (menuItem.product.portions[s].tagGroups != null)
@@ -891,7 +890,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                                         ExternalID = product.ExternalID + "-" + size.ExternalID + "-" + option.ExternalID,
                                         OptionExternalID = option.ExternalID,
                                         Name = option.Name,
-                                        Status = 1,
+                                        Status = (byte)Status.Active,
                                         SortOrder = t
                                     });
                                 }
@@ -973,12 +972,11 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
         {
             // The invariant culture keeps decimal option prices as "1.50" rather than "1,50"
             // whatever the machine locale is. A comma would split the GraphQL argument.
-            JsonSerializer _jsonSerializer = JsonSerializer.Create(new JsonSerializerSettings
+            JsonSerializer jsonSerializer = JsonSerializer.Create(new JsonSerializerSettings
             {
                 Culture = CultureInfo.InvariantCulture
             });
-            StringWriter textWriter;
-            using (textWriter = new StringWriter(CultureInfo.InvariantCulture))
+            using (StringWriter textWriter = new StringWriter(CultureInfo.InvariantCulture))
             {
                 using (JsonTextWriter jsonWriter = new JsonTextWriter(textWriter))
                 {
@@ -986,7 +984,7 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos
                     // straight into a GraphQL argument list. String values keep their double
                     // quotes.
                     jsonWriter.QuoteName = false;
-                    _jsonSerializer.Serialize(jsonWriter, value);
+                    jsonSerializer.Serialize(jsonWriter, value);
                     string json = textWriter.ToString();
                     // Strips the outer brackets of the serialized array, so [{tagName:"Size",...}]
                     // becomes {tagName:"Size",...}. This only works because the value is always a

@@ -145,13 +145,4 @@ namespace Zaldaro.Desktop.PosIntegration.SambaPos.DTO
         public string OrderMethodEatInName { get; set; } = "EatIn";
         public string OrderMethodTableOrderName { get; set; } = "TableOrder";
     }
-
-
-    /// <summary>
-    /// Generic envelope for responses whose payload sits under the data field.
-    /// </summary>
-    public class SambaResponseDTO<T>
-    {
-        public T data { get; set; }
-    }
 }
