@@ -40,7 +40,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             // wide give x = 1920 − 206 − 25 = 1689.
             SetDesktopLocation(Screen.PrimaryScreen.WorkingArea.Width - this.Width - screenXOffset, Screen.PrimaryScreen.WorkingArea.Height - this.Height - screenYOffset);
 
-            var thisExe = System.Reflection.Assembly.GetExecutingAssembly();
+            var thisExe = Assembly.GetExecutingAssembly();
             System.IO.Stream file;
             if (_notificationType == NotificationType.PendingOrder)
             {
@@ -77,8 +77,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
             // The stream stays open until the popup is disposed because the image reads its GIF
             // frames from it while animating.
-            Image gifImage = Image.FromStream(file);
-            pboxAnimation.Image = gifImage;
+            pboxAnimation.Image = Image.FromStream(file);
             _animationStream = file;
 
             if (!AppSettings.Current.AlertMute)
@@ -86,11 +85,7 @@ namespace Zaldaro.Desktop.Alert.Screens
                 // Rings once at once and the timer repeats it. While muted, _player stays null, so
                 // ticks do nothing.
                 _player = new SoundPlayer(thisExe.GetManifestResourceStream("Zaldaro.Desktop.Alert.Resources.Ring.wav"));
-
-                if (_player != null)
-                {
-                    _player.Play();
-                }
+                _player.Play();
             }
 
             base.OnLoad(e);

@@ -428,7 +428,6 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
         }
 
-        [STAThread]
         private void btnApprove_Click(object sender, EventArgs e)
         {
             if (CustomRadioButton.Checked)

@@ -94,9 +94,9 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         private void ReservationDetailScreen_Shown(object sender, EventArgs e)
         {
-            // Status 1 is the pending state; only then are accept and reject offered, and only
-            // then does closing warn.
-            if (_reservation.Status == 1)
+            // Only a pending reservation offers accept and reject, and only then does closing
+            // warn.
+            if (_reservation.Status == (byte)ReservationStatus.Pending)
             {
                 btnApprove.Visible = true;
                 btnReject.Visible = true;
@@ -131,7 +131,7 @@ namespace Zaldaro.Desktop.Alert.Screens
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            if (_reservation.Status == 1 && !_isPrinted)
+            if (_reservation.Status == (byte)ReservationStatus.Pending && !_isPrinted)
             {
                 if (MessageBox.Show(Lang.Get(LangKey.CLOSE_WITHOUT_PRINTING), Lang.Get(LangKey.WARNING), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 {

@@ -287,7 +287,7 @@ namespace Zaldaro.Desktop.Alert.Screens
         private Button btnTestConnection;
         private Button btnSave;
         private Button btnCancel;
-        private TabControl tabPage_1;
+        private TabControl tabControl;
         private TabPage MessageServerTabPage;
         private TextBox TerminalTextBox;
         private Label label5;
@@ -409,7 +409,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.btnTestConnection = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.tabPage_1 = new System.Windows.Forms.TabControl();
+            this.tabControl = new System.Windows.Forms.TabControl();
             this.MessageServerTabPage = new System.Windows.Forms.TabPage();
             this.TerminalTextBox = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
@@ -518,7 +518,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.OrderMethodDeliveryTextBox = new System.Windows.Forms.TextBox();
             this.label46 = new System.Windows.Forms.Label();
             this.DoNotUseQuantityCheckBox = new System.Windows.Forms.CheckBox();
-            this.tabPage_1.SuspendLayout();
+            this.tabControl.SuspendLayout();
             this.MessageServerTabPage.SuspendLayout();
             this.GeneralTabPage.SuspendLayout();
             this.CustomerTabPage.SuspendLayout();
@@ -558,20 +558,20 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
             // 
-            // tabPage_1
+            // tabControl
             // 
-            this.tabPage_1.Controls.Add(this.MessageServerTabPage);
-            this.tabPage_1.Controls.Add(this.GeneralTabPage);
-            this.tabPage_1.Controls.Add(this.CustomerTabPage);
-            this.tabPage_1.Controls.Add(this.AddressTabPage);
-            this.tabPage_1.Controls.Add(this.PaymentTabPage);
-            this.tabPage_1.Controls.Add(this.TicketTagsTabPage);
-            this.tabPage_1.Controls.Add(this.OrderMethodsTabPage);
-            this.tabPage_1.Location = new System.Drawing.Point(12, 12);
-            this.tabPage_1.Name = "tabPage_1";
-            this.tabPage_1.SelectedIndex = 0;
-            this.tabPage_1.Size = new System.Drawing.Size(517, 420);
-            this.tabPage_1.TabIndex = 59;
+            this.tabControl.Controls.Add(this.MessageServerTabPage);
+            this.tabControl.Controls.Add(this.GeneralTabPage);
+            this.tabControl.Controls.Add(this.CustomerTabPage);
+            this.tabControl.Controls.Add(this.AddressTabPage);
+            this.tabControl.Controls.Add(this.PaymentTabPage);
+            this.tabControl.Controls.Add(this.TicketTagsTabPage);
+            this.tabControl.Controls.Add(this.OrderMethodsTabPage);
+            this.tabControl.Location = new System.Drawing.Point(12, 12);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new System.Drawing.Size(517, 420);
+            this.tabControl.TabIndex = 59;
             // 
             // MessageServerTabPage
             // 
@@ -1564,7 +1564,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(537, 491);
-            this.Controls.Add(this.tabPage_1);
+            this.Controls.Add(this.tabControl);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnTestConnection);
@@ -1576,7 +1576,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " SambaPOS";
             this.Load += new System.EventHandler(this.SambaPosPosIntegrationSettings_Load);
-            this.tabPage_1.ResumeLayout(false);
+            this.tabControl.ResumeLayout(false);
             this.MessageServerTabPage.ResumeLayout(false);
             this.MessageServerTabPage.PerformLayout();
             this.GeneralTabPage.ResumeLayout(false);

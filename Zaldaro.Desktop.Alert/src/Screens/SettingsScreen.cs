@@ -105,10 +105,10 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
             // A null time shows as an empty box, because a null Nullable<int> gives an empty
             // string from ToString.
-            txtAutoAcceptDeliveryTime.Text = AppSettings.Current.AutoAcceptDeliveryTime.ToString() ?? string.Empty;
-            txtAutoAcceptPickupTime.Text = AppSettings.Current.AutoAcceptPickupTime.ToString() ?? string.Empty;
-            txtAutoAcceptEatInTime.Text = AppSettings.Current.AutoAcceptEatInTime.ToString() ?? string.Empty;
-            txtAutoAcceptTableOrderTime.Text = AppSettings.Current.AutoAcceptTableOrderTime.ToString() ?? string.Empty;
+            txtAutoAcceptDeliveryTime.Text = AppSettings.Current.AutoAcceptDeliveryTime.ToString();
+            txtAutoAcceptPickupTime.Text = AppSettings.Current.AutoAcceptPickupTime.ToString();
+            txtAutoAcceptEatInTime.Text = AppSettings.Current.AutoAcceptEatInTime.ToString();
+            txtAutoAcceptTableOrderTime.Text = AppSettings.Current.AutoAcceptTableOrderTime.ToString();
 
             txtCharsPerLine.Text = AppSettings.Current.CharsPerLine.ToString("0");
 

@@ -61,11 +61,11 @@ namespace Zaldaro.Desktop.Alert.Services
             // LinePrinter then receives null.
             CharacterCode code = null;
 
-            foreach (var code1 in new CharacterCodeTable())
+            foreach (var characterCode in new CharacterCodeTable())
             {
-                if (code1.CodePage == AppSettings.Current.Encoding)
+                if (characterCode.CodePage == AppSettings.Current.Encoding)
                 {
-                    code = code1;
+                    code = characterCode;
                     break;
                 }
             }
@@ -215,21 +215,21 @@ namespace Zaldaro.Desktop.Alert.Services
                             // / ". An option with no values prints a bare marker.
                             foreach (var option in item.Options)
                             {
-                                string tempOptionValues = string.Empty;
+                                string optionValues = string.Empty;
 
                                 for (int j = 0; j < option.Values.Count; j++)
                                 {
                                     OptionValueDTO optionValue = option.Values[j];
 
-                                    tempOptionValues += optionValue.Name;
+                                    optionValues += optionValue.Name;
 
                                     if (j != option.Values.Count - 1)
                                     {
-                                        tempOptionValues += " / ";
+                                        optionValues += " / ";
                                     }
                                 }
 
-                                _linePrinter.WriteLine($"{"   *"} {tempOptionValues}", PrintingStyle.Normal);
+                                _linePrinter.WriteLine($"   * {optionValues}", PrintingStyle.Normal);
                             }
 
                             if (!string.IsNullOrEmpty(item.Note))
