@@ -127,7 +127,7 @@ namespace Zaldaro.Desktop.Alert.Screens
             cbxPrintTemplateSource.Items.Add("Local File");
             cbxPrintTemplateSource.Items.Add("Server");
 
-            if (AppSettings.Current.PrintTemplateSource == Enums.PrintTemplateSource.LocalFile)
+            if (AppSettings.Current.PrintTemplateSource == PrintTemplateSource.LocalFile)
             {
                 cbxPrintTemplateSource.SelectedIndex = 0;
             }
@@ -245,8 +245,8 @@ namespace Zaldaro.Desktop.Alert.Screens
             }
 
             AppSettings.Current.PrintTemplateSource = cbxPrintTemplateSource.SelectedIndex == 0 ?
-                Enums.PrintTemplateSource.LocalFile :
-                Enums.PrintTemplateSource.Server;
+                PrintTemplateSource.LocalFile :
+                PrintTemplateSource.Server;
 
             AppSettings.Current.AlertMute = cbxAlertMute.Checked;
             AppSettings.Current.HideAlertPopup = cbxHideAlertPopup.Checked;
